@@ -1,0 +1,45 @@
+using UnityEngine;
+
+public class GainItem : MonoBehaviour,IUtilityItem {
+
+	private const int POKEX_ITEM_ID = 42001;
+	
+	public UILabel mNumgerLab;
+	public UISprite mIconSpr;
+	public UISprite mPokexIcon;
+	
+	public void Setup<D>(D data)
+	{
+		
+		GainItemData p = (GainItemData)(object)data;
+		// For this item the count field holds a handbook ID, not a quantity, so the count label
+		// always shows 1.
+		if(p.nItemId == POKEX_ITEM_ID)
+		{
+			mIconSpr.enabled = false;
+			mPokexIcon.enabled = true;
+			mNumgerLab.text = "1";
+			
+			ConfigElfhandbook pokexData = ConfigElfhandbook.GetByKey( p.nNumber);
+			mPokexIcon.spriteName = pokexData.HandbookIcon;
+			
+		}
+		else 
+		{
+			mIconSpr.enabled = true;
+			mPokexIcon.enabled = false;
+
+			mNumgerLab.text = p.nNumber.ToString();	
+            AtlasManager.s_Instance.SetItemIconById(p.nItemId, mIconSpr, false);
+		}
+		
+		gameObject.SetActive(true);
+	}
+
+	public void CloseSelf()
+	{
+		gameObject.SetActive (false);
+	}
+
+	
+}
