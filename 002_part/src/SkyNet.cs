@@ -486,7 +486,7 @@ public class SkyNet
                 return true;
             }
         }
-        SkyNetDebugLog("SkyNet.getAvailablePayment called: method will be ignored in simulator");
+        SkyNetDebugLog("SkyNet.HasSimCard called: method will be ignored in simulator");
 		return true;
     }
 }

@@ -14,7 +14,7 @@ public class SkyNetSDKController : MonoBehaviour
 	{
 		if (Instance != null)
 		{
-			Destroy(Instance);
+			Destroy(gameObject);
 			return;
 		}
 		

@@ -1,0 +1,25 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in and the game keep static state, as Unity does: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts from an empty scene and its own save folder, as a fresh install.</summary>
+public abstract class HostTest : IDisposable
+{
+    protected readonly string DataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+
+    protected HostTest()
+    {
+        Host.Reset();
+        Host.SetPersistentDataPath(DataPath);
+    }
+
+    public virtual void Dispose()
+    {
+        Host.Reset();
+        try { Directory.Delete(DataPath, true); } catch (IOException) { }
+    }
+}
