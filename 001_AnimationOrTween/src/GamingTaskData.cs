@@ -118,12 +118,11 @@ using UnityEngine;
         
 
         /// <summary>
-        /// Reports 0 for the last task as well as past the end; otherwise it is the target minus
-        /// the floored current score.
+        /// Reports 0 past the end; otherwise it is the target minus the floored current score.
         /// </summary>
         public static int GetCurrentNeedDis2GetPrize {
             get {
-                if (CurrentTaskIndex >= mGamingTaskDataList.Count - 1) {
+                if (CurrentTaskIndex >= mGamingTaskDataList.Count) {
                     return 0;
                 }
 

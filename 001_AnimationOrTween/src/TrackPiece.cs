@@ -185,9 +185,7 @@ public class TrackPiece : MonoBehaviour {
         //主播比例
         Vector3 startPos = mDefindData.GetVecs(mPathIndex - 1);
         Vector3 endPos = mDefindData.GetVecs(mPathIndex);
-        // This ratio is travelled distance over remaining distance, not over the segment length,
-        // so it reaches 1 at the midpoint, where Clamp01 caps it.
-        float distPercent = (curPos - startPos).magnitude / (endPos - curPos).magnitude;
+        float distPercent = (curPos - startPos).magnitude / (endPos - startPos).magnitude;
         distPercent = Mathf.Clamp01(distPercent);
 
         return Quaternion.Slerp(startRota, endRota, distPercent);

@@ -103,9 +103,9 @@ public enum eEffectType
     KaXiuSi_GongJi = 44,
     [Description("Prefabs/Effect/LeiYi_Gongji")]
     LeiYi_Gongji = 45,
-    [Description("Prefabs/Effect/LeiYi_Blackly_ready_xuli")]
-    LeiYi_Blackly_skill02_xuli = 47,
     [Description("Prefabs/Effect/LeiYi_Blackly_skill02_xuli")]
+    LeiYi_Blackly_skill02_xuli = 47,
+    [Description("Prefabs/Effect/LeiYi_Blackly_ready_xuli")]
     LeiYi_Blackly_ready_xuli = 46,
     [Description("Prefabs/Effect/LeiYi_Blackly_BOSS_shouji")]
     LeiYi_Blackly_BOSS_shouji = 48,
