@@ -96,7 +96,7 @@ namespace UnityEngine
                 foreach (DictionaryEntry e in (IDictionary)value) dst[e.Key] = CloneValue(e.Value, map);
                 return dst;
             }
-            if (type.IsValueType || type.IsSerializable)
+            if (type.IsValueType || type.IsDefined(typeof(SerializableAttribute), false))
             {
                 object copy = type.IsValueType ? value : Activator.CreateInstance(type, true);
                 for (Type t = type; t != null && t != typeof(object) && t != typeof(ValueType); t = t.BaseType)

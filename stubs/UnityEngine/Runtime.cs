@@ -116,7 +116,7 @@ namespace UnityEngine
         {
             if (IsAsset(go)) return;
             List<MonoBehaviour> list = new List<MonoBehaviour>();
-            CollectBehaviours(go, list);
+            CollectBehaviours(go, list, true);
             foreach (MonoBehaviour mb in list)
             {
                 if (mb.m_Destroyed) continue;
@@ -135,9 +135,9 @@ namespace UnityEngine
             }
         }
 
-        static void CollectBehaviours(GameObject go, List<MonoBehaviour> list)
+        static void CollectBehaviours(GameObject go, List<MonoBehaviour> list, bool evenIfInactive = false)
         {
-            if (!go.m_ActiveSelf) return;
+            if (!go.m_ActiveSelf && !evenIfInactive) return;
             foreach (Component c in go.m_Components.ToArray())
                 if (c is MonoBehaviour) list.Add((MonoBehaviour)c);
             foreach (Transform child in go.transform.m_Children.ToArray()) CollectBehaviours(child.gameObject, list);
@@ -183,7 +183,14 @@ namespace UnityEngine
                 bool more;
                 try { more = co.m_Routine.MoveNext(); }
                 catch (Exception e) { Debug.LogException(e); more = false; }
-                if (!more) { co.m_Done = true; s_Coroutines.Remove(co); return; }
+                if (!more)
+                {
+                    co.m_Done = true;
+                    s_Coroutines.Remove(co);
+                    foreach (Coroutine waiting in s_Coroutines.ToArray())
+                        if (waiting.m_Waiting == co && !waiting.m_Done) Advance(waiting);
+                    return;
+                }
                 object cur = co.m_Routine.Current;
                 co.m_Waiting = cur;
                 if (cur is WaitForSeconds) co.m_WaitUntil = Time.time + ((WaitForSeconds)cur).m_Seconds;
@@ -231,7 +238,12 @@ namespace UnityEngine
             GameObject go = obj as GameObject;
             if (go != null)
             {
-                if (go.activeInHierarchy) ActivationChanged(go, false);
+                if (go.activeInHierarchy && !IsAsset(go))
+                {
+                    List<MonoBehaviour> active = new List<MonoBehaviour>();
+                    CollectBehaviours(go, active);
+                    foreach (MonoBehaviour mb in active) Disable(mb);
+                }
                 foreach (Transform child in go.transform.m_Children.ToArray()) DestroyNow(child.gameObject);
                 foreach (Component c in go.m_Components.ToArray())
                 {
