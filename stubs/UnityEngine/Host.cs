@@ -13,7 +13,13 @@ namespace UnityEngine
         /// <summary>Exceptions the scripts threw (Unity logs them and carries on).</summary>
         public static readonly List<Exception> Errors = new List<Exception>();
 
-        public static void Step() { Runtime.Frame(FrameTime); }
+        /// <summary>While a WWW is in flight a frame takes its real time, so network waits and
+        /// time-outs count real seconds, as in the player.</summary>
+        public static void Step()
+        {
+            if (WWW.s_InFlight > 0) System.Threading.Thread.Sleep((int)(FrameTime * 1000));
+            Runtime.Frame(FrameTime);
+        }
         public static void Step(int frames) { for (int i = 0; i < frames; i++) Step(); }
 
         /// <summary>Steps until the condition holds; false if it did not within maxFrames.</summary>

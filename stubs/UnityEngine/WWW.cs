@@ -17,6 +17,7 @@ namespace UnityEngine
     public class WWW : IDisposable, IAsyncYield
     {
         static readonly HttpClient s_Client = new HttpClient();
+        internal static int s_InFlight;
         readonly Task<string> m_Task;
         string m_Error;
 
@@ -29,6 +30,7 @@ namespace UnityEngine
 
         async Task<string> Send(string url, WWWForm form)
         {
+            System.Threading.Interlocked.Increment(ref s_InFlight);
             try
             {
                 HttpResponseMessage answer = form == null
@@ -43,6 +45,7 @@ namespace UnityEngine
                 m_Error = e.Message;
                 return "";
             }
+            finally { System.Threading.Interlocked.Decrement(ref s_InFlight); }
         }
 
         public string url { get; private set; }
