@@ -266,3 +266,20 @@ namespace UnityEngine
         }
     }
 }
+
+namespace UnityEngine
+{
+    public class AudioClip : Object { }
+
+    /// <summary>Holds what it would play; nothing is heard.</summary>
+    public class AudioSource : Behaviour
+    {
+        public AudioClip clip { get; set; }
+        public bool loop { get; set; }
+        public float volume { get; set; } = 1f;
+        public float pitch { get; set; } = 1f;
+        public bool isPlaying { get; private set; }
+        public void Play() { isPlaying = true; }
+        public void Stop() { isPlaying = false; }
+    }
+}
