@@ -15,6 +15,7 @@ public abstract class HostTest : IDisposable
     {
         Host.Reset();
         Host.SetPersistentDataPath(DataPath);
+        GDM.Reset();
     }
 
     public virtual void Dispose()

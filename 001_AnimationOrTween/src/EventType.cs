@@ -1,0 +1,10 @@
+namespace DataStruct
+{
+    /// <summary>
+    /// Names of the custom tracking events.
+    /// </summary>
+    public enum EventType
+    {
+        UserFlow,
+    }
+}
