@@ -5,18 +5,18 @@ using Xunit;
 /// <summary>J18 and the server: JSON round trip, posts to the stand-in server, and no server.</summary>
 public class NetworkTests : ServerTest
 {
-    // Shaped as Hashtable2BeanTest's Aaa/Bbb: a bean with number/string arrays and an array of beans.
-    public class Outer { public float id { get; set; } public string name { get; set; } public float[] ids { get; set; } public string[] names { get; set; } public Inner[] bbb { get; set; } }
-    public class Inner { public int id2 { get; set; } public string name2 { get; set; } public float[] ids2 { get; set; } public string[] names2 { get; set; } }
-
     [Fact]
     public void BeanRoundTrip_GivesTheBeanBackWithItsValues()
     {
-        Outer aaa = new Outer { id = 1.5f, name = "say \"hi\"\n粽子", ids = new[] { 0.1f, -2f }, names = new[] { "a", "b" },
-            bbb = new[] { new Inner { id2 = 7, name2 = "x", ids2 = new[] { 3f }, names2 = new string[0] }, new Inner() } };
+        new GameObject("test").AddComponent<Hashtable2BeanTest>();
+        Host.Step();
+        Assert.Empty(Host.Errors);
+
+        Aaa aaa = new Aaa { id = 1.5f, name = "say \"hi\"\n粽子", ids = new[] { 0.1f, -2f }, names = new[] { "a", "b" },
+            bbb = new[] { new Bbb { id2 = 7, name2 = "x", ids2 = new[] { 3f }, names2 = new string[0] }, new Bbb() } };
 
         Hashtable table = (Hashtable)MiniJSON2.jsonDecode(Hashtable2Bean.toJsonString(aaa));
-        Outer bean = (Outer)Hashtable2Bean.toBean(table, typeof(Outer));
+        Aaa bean = (Aaa)Hashtable2Bean.toBean(table, typeof(Aaa));
 
         Assert.Equal(1.5f, bean.id);
         Assert.Equal(aaa.name, bean.name);
