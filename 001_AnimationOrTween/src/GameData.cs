@@ -20,4 +20,12 @@ public class GameData : SaveAble
     /// How many of each item, by item id.
     /// </summary>
     public SerializableDictionary<int, int> ItemNums = new SerializableDictionary<int, int>();
+    /// <summary>
+    /// Shop goods bought (ShopMgr.ShopData).
+    /// </summary>
+    public List<int> BoughtGoodsId = new List<int>();
+    /// <summary>
+    /// The elf the player runs with (ElfMgr.SelectElfByElfId).
+    /// </summary>
+    public int CurrentElfId = ElfMgr.FIRST_ELF_ID;
 }
