@@ -38,7 +38,7 @@ public class GainItemDialog : BaseUI
 	private System.Action mCloseCallBack;
 	public override void UpdateUI() { }
 
-    public void OpenGainItemDialog(List<KeyValuePair<int, int>> realPrizes, FlowReason reason = FlowReason.FR_Invalid, bool IsGetItemOnClose = false, Action kCallback = null)
+    public void OpenGainItemDialog(List<KeyValuePair<int, int>> realPrizes, FlowReason reason = FlowReason.UnKnow, bool IsGetItemOnClose = false, Action kCallback = null)
     {
         List<GainItemData> kData = new List<GainItemData>();
 
@@ -51,7 +51,7 @@ public class GainItemDialog : BaseUI
         OpenGainItemDialog(kData, reason, IsGetItemOnClose, kCallback);
     }
 
-    public void OpenGainItemDialog(Dictionary<int, int> realPrizes, FlowReason reason = FlowReason.FR_Invalid, bool IsGetItemOnClose = false, Action kCallback = null)
+    public void OpenGainItemDialog(Dictionary<int, int> realPrizes, FlowReason reason = FlowReason.UnKnow, bool IsGetItemOnClose = false, Action kCallback = null)
     {
         List<GainItemData> kData = new List<GainItemData>();
 
@@ -64,7 +64,7 @@ public class GainItemDialog : BaseUI
         OpenGainItemDialog(kData, reason, IsGetItemOnClose, kCallback);
     }
 
-	public void OpenGainItemDialog(int itemid,int num,FlowReason reason = FlowReason.FR_Invalid, bool IsGetItemOnClose = false, Action kCallback = null)
+	public void OpenGainItemDialog(int itemid,int num,FlowReason reason = FlowReason.UnKnow, bool IsGetItemOnClose = false, Action kCallback = null)
 	{
 		GainItemData gainItem = new GainItemData (itemid, num);
 		List<GainItemData> dataList = new List<GainItemData> ();
@@ -82,14 +82,14 @@ public class GainItemDialog : BaseUI
 		{
 			GainItemData itemdata = data[i];
 			ConfigItem item = PlayerItemManager.getItemDataById(itemdata.nItemId);
-			if(item.ItemType == (int)PLAYER_ITEM_TYPE.MAGICCARD)
+			if(item.ItemType == (int)PLAYER_ITEM_TYPE.MYSTERY_CARD)
 			{
 				return true;
 			}
 		}
 		return false;
 	}
-	public void OpenGainItemDialog(List<GainItemData> dataList,FlowReason reason = FlowReason.FR_Invalid, bool IsGetItemOnClose = false, Action onClose = null)
+	public void OpenGainItemDialog(List<GainItemData> dataList,FlowReason reason = FlowReason.UnKnow, bool IsGetItemOnClose = false, Action onClose = null)
 	{
 		base.Open();
 

@@ -8,6 +8,8 @@ public class UIWidget : MonoBehaviour
     public int width = 100;
     public int height = 100;
     public float alpha = 1f;
+    /// <summary>NGUI sizes the widget to its art; blank art has no size, so it stays as it is.</summary>
+    public void MakePixelPerfect() { }
 }
 
 public class UILabel : UIWidget

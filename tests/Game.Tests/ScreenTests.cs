@@ -1,0 +1,95 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+/// <summary>J2, J3, J5, J8: the prize box, the dialog, the pause panel and the payment bar.</summary>
+public class ScreenTests : HostTest
+{
+    static UILabel Label(Component page, string path) { return page.transform.Find(path).GetComponent<UILabel>(); }
+
+    [Fact]
+    public void Box_ShowsOnePrizePerClick_ThenClosesWithOnClose()
+    {
+        BoxUIManager box = UIMgr.Get<BoxUIManager>(UIPage.BoxUIPage);
+        UILabel num = Label(box, "mPrizeNum"), left = Label(box, "mPrizeTypeCount");
+        int closed = 0;
+
+        box.Open(new Dictionary<int, int> { { 12001, 50 }, { 11001, 2000 } }, () => closed++);
+        Assert.True(Host.StepUntil(() => left.text == "2", 60));
+        box.OnClickAnyWhere();
+        Assert.True(Host.StepUntil(() => num.text == "X50", 60));
+        Assert.Equal("1", left.text);
+        box.OnClickAnyWhere();
+        Assert.True(Host.StepUntil(() => num.text == "X2000", 60));
+        Assert.Equal("0", left.text);
+        Assert.Equal(0, closed);
+
+        box.OnClickAnyWhere();
+        Assert.Equal(1, closed);
+        Assert.False(box.gameObject.activeSelf);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void Dialog_YesNoEscape_AnswerTrueFalseFalse()
+    {
+        // The dialog's art: a face for each mood.
+        GameObject art = Host.CreatePrefab("DialogPage");
+        DialogPage page = art.AddComponent<DialogPage>();
+        page.moods = new GameObject[3];
+        for (int i = 0; i < 3; i++)
+        {
+            page.moods[i] = new GameObject("mood" + i);
+            page.moods[i].transform.SetParent(art.transform, false);
+            page.moods[i].AddComponent<Animation>();
+        }
+        Host.RegisterAsset("Prefabs/UI/DialogPage", art);
+
+        DialogPage dialog = UIMgr.Get<DialogPage>(UIPage.DialogPage);
+        List<bool> answers = new List<bool>();
+        dialog.OpenYesNo("Buy it?", "Shop", "Yes", "No", answers.Add);
+        Assert.Equal("Buy it?", dialog.content.text);
+        Assert.True(dialog.gameObject.activeSelf && dialog.moods[0].activeSelf);
+        dialog.OnClickYesBtn();
+        Assert.False(dialog.gameObject.activeSelf);
+        dialog.OpenYesNo("Buy it?", "Shop", "Yes", "No", answers.Add);
+        dialog.OnClickNoBtn();
+        dialog.OpenYesNo("Buy it?", "Shop", "Yes", "No", answers.Add);
+        dialog.OnEscape();
+
+        Assert.Equal(new[] { true, false, false }, answers);
+        Assert.False(dialog.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void PausePanel_OffersAnUnboughtPauseGood_AndItsButtonsAnswer()
+    {
+        GDM.GameData.BoughtGoodsId.Add(60001);
+        GamePausePanel panel = UIMgr.Get<GamePausePanel>(UIPage.GamePause);
+        List<bool> answers = new List<bool>();
+
+        panel.OpenWithCallBack(answers.Add);
+        Assert.Equal("15元福利包", Label(panel, "m_kPausePackage/mNameLabel").text);
+        panel.OnClickReturn();
+        Assert.False(panel.gameObject.activeSelf);
+        panel.OpenWithCallBack(answers.Add);
+        panel.OnClickGo();
+
+        Assert.Equal(new[] { false, true }, answers);
+    }
+
+    [Fact]
+    public void PaymentBar_ClickAnswersItsId()
+    {
+        PaymentTopBar bar = new GameObject("bar").AddComponent<PaymentTopBar>();
+        List<int> clicked = new List<int>();
+
+        bar.OpenMe(31, "Alipay", 80, true, clicked.Add);
+        bar.OnClick();
+
+        Assert.Equal(new[] { 31 }, clicked);
+        Assert.Equal("8折", Label(bar, "mDiscountLabel").text);
+        bar.CloseMe();
+        Assert.False(bar.gameObject.activeSelf);
+    }
+}
