@@ -105,7 +105,7 @@ public class PokedexMgr
         {
             return;
         }
-        PlayerItemManager.MinusItem(ADD_ALL_PIECE_PRICE_ID, ADD_ALL_PIECE_PRICE, true, false, FlowReason.Pokedex, obj =>
+        PlayerItemManager.MinusItem(ADD_ALL_PIECE_PRICE_ID, ADD_ALL_PIECE_PRICE, true, false, FlowReason.FillAllPiece, obj =>
         {
             if (obj)
             {
@@ -292,7 +292,7 @@ public class PokedexMgr
             {
                 ConfigItem correctPiece = ConfigItem.GetByKey(elfhandbook.PieceID);
                 ConfigItem pieceResult = ConfigItem.GetByKey(correctPiece.ItemValue);
-                PlayerItemManager.AddItem(pieceResult.ItemId, correctPiece.ItemDistance, FlowReason.DebrisAddHCard, () =>
+                PlayerItemManager.AddItem(pieceResult.ItemId, correctPiece.ItemDistance, FlowReason.PokePieceChange, () =>
                 {
                     var obj = UIMgr.Get<NewGameResultUI>(UIPage.GameResult);
                     obj.Open(true);

@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+public class GainTests : HostTest
+{
+    [Fact]
+    public void GainDialog_GrantsNowOrOnClose()
+    {
+        GainItemDialog dialog = UIMgr.Get<GainItemDialog>(UIPage.GainItemDialog);
+        int closed = 0;
+
+        dialog.OpenGainItemDialog(new Dictionary<int, int> { { 12001, 30 }, { 11001, 500 } }, FlowReason.EmailReceive);
+        Assert.Equal(2, dialog.mItemList.Count);
+        Assert.Equal("30", dialog.mItemList[0].mNumgerLab.text);
+        dialog.OnClickCloseBtn();
+        dialog.OpenGainItemDialog(41002, 2, FlowReason.FriendReward, true, () => closed++);
+        GDM.Reset();
+        Assert.Equal(30, PlayerItemManager.getItemNumById(12001));
+        Assert.Equal(0, PlayerItemManager.getItemNumById(41002));
+        Assert.False(dialog.mItemList[1].gameObject.activeSelf);
+        dialog.OnEscape();
+
+        Assert.Equal(1, closed);
+        Assert.False(dialog.gameObject.activeSelf);
+        GDM.Reset();
+        Assert.Equal(2, PlayerItemManager.getItemNumById(41002));
+        Assert.Equal(500, PlayerItemManager.getItemNumById(11001));
+        Assert.Empty(Host.Errors);
+    }
+}
