@@ -35,13 +35,13 @@ public class LinkPointsMgr : MonoBehaviour {
         
         // Only seven of the eight slots are filled here; any slot with no matching bone name is
         // left as GetChildByName returns it.
-        linkPoints[(int)LinkPoints.head] = Utils.GetChildByName("Bip001 HeadNub", go);
-        linkPoints[(int)LinkPoints.footstep] = Utils.GetChildByName("Bip001 Footsteps", go);
+        linkPoints[(int)LinkPoints.top] = Utils.GetChildByName("Bip001 HeadNub", go);
+        linkPoints[(int)LinkPoints.bottom] = Utils.GetChildByName("Bip001 Footsteps", go);
         linkPoints[(int)LinkPoints.center] = Utils.GetChildByName("Bip001 Spine1", go);
         linkPoints[(int)LinkPoints.leftHand] = Utils.GetChildByName("Bip001 L Finger11", go);
         linkPoints[(int)LinkPoints.rightHand] = Utils.GetChildByName("Bip001 R Finger11", go);
-        linkPoints[(int)LinkPoints.leftLeg] = Utils.GetChildByName("Bip001 L Toe0", go);
-        linkPoints[(int)LinkPoints.rightLeg] = Utils.GetChildByName("Bip001 R Toe0", go);
+        linkPoints[(int)LinkPoints.leftFoot] = Utils.GetChildByName("Bip001 L Toe0", go);
+        linkPoints[(int)LinkPoints.rightFoot] = Utils.GetChildByName("Bip001 R Toe0", go);
     }
 
     /// <summary>

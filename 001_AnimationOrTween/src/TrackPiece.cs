@@ -85,7 +85,7 @@ public class TrackPiece : MonoBehaviour {
 
     public void PlaySound()
     {
-        if(sound == Sound.Sound_Normal_Emission || sound == Sound.Max)
+        if(sound == Sound.None || sound == Sound.Max)
         {
             return;
         }

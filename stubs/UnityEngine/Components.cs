@@ -104,8 +104,11 @@ namespace UnityEngine
         public float length { get; set; }
     }
 
+    public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+
     public class AnimationState
     {
+        public WrapMode wrapMode { get; set; }
         public string name { get; internal set; }
         public float length { get; internal set; }
         public float time { get; set; }
