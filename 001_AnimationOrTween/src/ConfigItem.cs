@@ -60,7 +60,7 @@ public class ConfigItem : IBaseDataObject
             new ConfigItem() { ItemId = 11001, ItemType = 11, ItemName = @"赛尔币", ItemIcon = @"Item11001", ItemDes = @"", ItemValue = 1, ItemDistance = 0, NoticeTime = 0f },
             new ConfigItem() { ItemId = 11002, ItemType = 11, ItemName = @"银色赛尔币", ItemIcon = @"Item11002", ItemDes = @"", ItemValue = 2, ItemDistance = 0, NoticeTime = 0f },
             new ConfigItem() { ItemId = 11003, ItemType = 11, ItemName = @"金色赛尔币", ItemIcon = @"Item11003", ItemDes = @"", ItemValue = 3, ItemDistance = 0, NoticeTime = 0f },
-            new ConfigItem() { ItemId = 12001, ItemType = 12, ItemName = @"钻石", ItemIcon = @"Item12001", ItemDes = @"", ItemValue = 0, ItemDistance = 0, NoticeTime = 0f },
+            new ConfigItem() { ItemId = 12001, ItemType = 12, ItemName = @"钻石", ItemIcon = @"Item12001", ItemDes = @"", ItemValue = 1, ItemDistance = 0, NoticeTime = 0f },
             new ConfigItem() { ItemId = 13001, ItemType = 13, ItemName = @"人民币", ItemIcon = @"Item13001", ItemDes = @"", ItemValue = 0, ItemDistance = 0, NoticeTime = 0f },
             new ConfigItem() { ItemId = 14001, ItemType = 14, ItemName = @"阿瑞斯水晶", ItemIcon = @"Item14001", ItemDes = @"", ItemValue = 0, ItemDistance = 0, NoticeTime = 0f },
             new ConfigItem() { ItemId = 20003, ItemType = 20, ItemName = @"5倍积分", ItemIcon = @"Item20003", ItemDes = @"", ItemValue = 5, ItemDistance = 3, NoticeTime = 0.2f },
