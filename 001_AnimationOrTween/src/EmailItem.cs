@@ -133,7 +133,7 @@ public class EmailItem : MonoBehaviour,IUtilityItem
 		IsGetting = false;
 
 		UIMgr.Get<GainItemDialog>(UIPage.GainItemDialog).
-						OpenGainItemDialog(EmailDataMgr.s_Instance.EmailGainItems,FlowReason.Email);
+						OpenGainItemDialog(EmailDataMgr.s_Instance.EmailGainItems,FlowReason.EmailReceive);
 		
 		// Refetches the whole list so the claimed mail disappears.
 		UIMgr.Get (UIPage.Email).UpdateUI ();

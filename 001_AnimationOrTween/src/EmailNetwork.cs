@@ -226,7 +226,7 @@ public class EmailNetwork {
 				if(gainitems.Count > 0 ){
 				
 				UIMgr.Get<GainItemDialog>(UIPage.GainItemDialog).
-					OpenGainItemDialog(gainitems,FlowReason.CDKey);
+					OpenGainItemDialog(gainitems,FlowReason.CDKeyGainItem);
 
 				}
 

@@ -106,7 +106,7 @@ public class FriendUI :BaseUI
 	public void OnClickRewardBtn()
 	{
 		ConfigTask ct = dataMgr.RewardDataList[dataMgr.CurrentRewardIndex];
-		UIMgr.Get<GainItemDialog>(UIPage.GainItemDialog).OpenGainItemDialog(ct.TaskRewardId, ct.TaskRewardNum, FlowReason.交友奖励, true, null);
+		UIMgr.Get<GainItemDialog>(UIPage.GainItemDialog).OpenGainItemDialog(ct.TaskRewardId, ct.TaskRewardNum, FlowReason.FriendReward, true, null);
 		GDM.GameData.CurrentFriendRewardIndex++;
 		UpdateFriend ();
 	}
