@@ -77,8 +77,8 @@ public class GameServer
         string uid = form["uid"];
         switch (route)
         {
-            case "message/number":
-                data = new JsonObject { ["mail_count"] = Mails(uid).Count };
+            case "message/number": // mails to claim and notices not read yet
+                data = new JsonObject { ["mail_count"] = Mails(uid).Count(m => m["read"] == null) };
                 break;
             case "message/list":
                 data = Mails(uid).DeepClone();
@@ -88,7 +88,8 @@ public class GameServer
                 JsonArray mails = Mails(uid);
                 JsonNode mail = mails.FirstOrDefault(m => (int)m["id"] == int.Parse(form["mail_id"]));
                 if (mail == null) error = NoSuchMail;
-                else if ((int)mail["mail_type"] != 2)
+                else if ((int)mail["mail_type"] == 2) mail["read"] = true;
+                else
                 {
                     mails.Remove(mail);
                     data = new JsonArray(new JsonObject { ["prize_id"] = (int)mail["prize_id"], ["prize_count"] = (int)mail["prize_count"] });
