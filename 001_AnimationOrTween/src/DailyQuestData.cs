@@ -79,7 +79,7 @@ public class DailyQuestData
 		}
 
 		// Quests change only after the charge succeeds.
-		PlayerItemManager.MinusItem (DAILY_REFRESH_PRICE_TYPE_ID, DAILY_REFRESH_PRICE, true, false, FlowReason.FR_REFRESH_DAILY_QUEST, delegate(bool obj) {
+		PlayerItemManager.MinusItem (DAILY_REFRESH_PRICE_TYPE_ID, DAILY_REFRESH_PRICE, true, false, FlowReason.RefreshTask, delegate(bool obj) {
             if (obj)
             {
                 List<DailyQuestItemSaveData> fixList = new List<DailyQuestItemSaveData>();
@@ -98,7 +98,7 @@ public class DailyQuestData
                         typeList.Add(questSave.questId);
                     }
                 }
-                // activeRefresh keeps types below REQUEST_FRIEND_ENERGY, so a reroll never gives
+                // activeRefresh keeps types below Single_Login, so a reroll never gives
                 // that auto-completed type.
                 List<int> newList = GenerateTypeList(typeList.Count, true);
                 GDM.DailyQuestSaveData.m_curQuestList = fixList;
@@ -138,7 +138,7 @@ public class DailyQuestData
 			saveData.questId = id;
 			saveData.hasGotPrize = false;
 			// This type starts complete and can be claimed at once.
-			if(type == (int)DAILY_QUEST_TYPE.REQUEST_FRIEND_ENERGY){
+			if(type == (int)DAILY_QUEST_TYPE.Single_Login){
 				saveData.currentProgress = 1.0f;
 				saveData.currentValue = 1;
 				GDM.DailyQuestSaveData.m_curQuestList.Add(saveData);			
@@ -221,7 +221,7 @@ public class DailyQuestData
 		// Draws without repetition from 1 to max − 1, skipping 5 and 6. The count must not exceed
 		// that pool.
 		var min = 1;
-		var max = activeRefresh ? (int)DAILY_QUEST_TYPE.REQUEST_FRIEND_ENERGY : (int)DAILY_QUEST_TYPE.FRIEND_GIFT_MAX;
+		var max = activeRefresh ? (int)DAILY_QUEST_TYPE.Single_Login : (int)DAILY_QUEST_TYPE.Max;
 		var selectList = new List<int>();
 		for(int i=min;i<max;i++){
 			if(i != 6 && i != 5){

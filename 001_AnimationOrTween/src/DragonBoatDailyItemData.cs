@@ -248,7 +248,7 @@ public class DragonBoatData
                 m_arrTaskInfo[i].state == DAILY_STATE.GET_PRIZE)
             {
                 Dictionary<int, int> prizeDic = PlayerItemManager.GetItemsListByPrizeId(m_arrTaskInfo[i].rewardId);
-                UIMgr.Get<GainItemDialog>(UIPage.GainItemDialog).OpenGainItemDialog(prizeDic,FlowReason.MissyGift, false, null);
+                UIMgr.Get<GainItemDialog>(UIPage.GainItemDialog).OpenGainItemDialog(prizeDic,FlowReason.DragonBoat, false, null);
 
                 m_arrTaskInfo[i].state = DAILY_STATE.HAS_GOOTED_PRIZE;
                 // The next stage is checked for unlocking before saving, so an unlock is saved

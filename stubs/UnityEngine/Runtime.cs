@@ -372,7 +372,7 @@ namespace UnityEngine
         /// What a prefab would have linked: a null field of one of the game's own component types links
         /// the nearest carrier in the hierarchy, or else (and for engine types) a new child named after
         /// the field carries it; a GameObject field gets an empty child; Material and AnimationCurve
-        /// fields get blank ones.
+        /// fields get blank ones; an array of objects is empty, as Unity's serializer leaves it.
         /// </summary>
         internal static void FillSerializedFields(Component c)
         {
@@ -386,6 +386,7 @@ namespace UnityEngine
                     if (ft == typeof(Material)) f.SetValue(c, new Material((Shader)null));
                     else if (ft == typeof(AnimationCurve)) f.SetValue(c, new AnimationCurve());
                     else if (ft == typeof(GameObject)) f.SetValue(c, NewChild(c, f.Name).gameObject);
+                    else if (ft.IsArray && typeof(Object).IsAssignableFrom(ft.GetElementType())) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
                     else if (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract)
                     {
                         object link = null;

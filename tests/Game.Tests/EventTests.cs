@@ -1,0 +1,218 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json.Nodes;
+using UnityEngine;
+using Xunit;
+
+/// <summary>J10, J12, J13, J16, J17: card album, banner carousel, gift push, dragon-boat event, daily quests.</summary>
+public class EventTests : ServerTest
+{
+    static T Find<T>(Component page, string path) where T : Component { return page.transform.Find(path).GetComponent<T>(); }
+
+    static int Num(int itemId) { return PlayerItemManager.getItemNumById(itemId); }
+
+    /// <summary>An elf model's art: it carries the Animation its idle plays on.</summary>
+    static void ModelArt(string path)
+    {
+        GameObject model = Host.CreatePrefab(path);
+        model.AddComponent<Animation>();
+        Host.RegisterAsset(path, model);
+    }
+
+    static void ReportPaid(int shopId)
+    {
+        SkyNetSDKController sdk = UnityEngine.Object.FindObjectOfType(typeof(SkyNetSDKController)) as SkyNetSDKController;
+        sdk.OnPurchasedSuccess(ConfigProductInfo.GetByKey(ConfigShop.GetByKey(shopId).CodeIndex).CostID.ToString());
+    }
+
+    [Fact]
+    public void DailyQuests_NewDayGenerates_FinishClaimAndRefresh()
+    {
+        GDM.DailyQuestSaveData.m_uiGetQuestTimeStamp = Utils.ConvertDateTimeInt(DateTime.Now.AddDays(-2));
+        GDM.DailyQuestSaveData.m_uiCurrentRefreshNum = 3;
+        new DailyQuestData();
+        List<DailyQuestItemSaveData> quests = GDM.DailyQuestSaveData.m_curQuestList;
+        Assert.Equal(6, quests.Select(q => q.questType).Distinct().Count());
+        Assert.All(quests, q => Assert.Equal(q.questType, DailyQuestData.Instance.GetConfigTaskById(q.questId).ConditionType));
+        Assert.Equal(0, GDM.DailyQuestSaveData.m_uiCurrentRefreshNum);
+
+        GameObject row = Host.CreatePrefab("DailyQuestItem");
+        row.AddComponent<DailyQuestItem>();
+        Host.RegisterAsset("Prefabs/UI/DailyQuest/DailyQuestItem", row);
+        DailyQuestUIMgr ui = new GameObject("DailyQuest").AddComponent<DailyQuestUIMgr>();
+        ui.Open();
+        ui.OnClickRefresh();
+        Assert.Same(quests, GDM.DailyQuestSaveData.m_curQuestList);
+        Assert.Equal("3", Find<UILabel>(ui, "mDailyQuestRefreshNum").text);
+
+        DailyQuestItemSaveData quest = quests.First(q => q.currentProgress < 1f);
+        ConfigTask task = DailyQuestData.Instance.GetConfigTaskById(quest.questId);
+        DailyQuestData.Instance.FinishQuest((DAILY_QUEST_TYPE)quest.questType, int.Parse(task.ConditionValue));
+        Assert.Equal(1f, quest.currentProgress);
+        ui.UpdateUI();
+        DailyQuestItem item = Find<Transform>(ui, "mGrid").GetChild(quests.IndexOf(quest)).GetComponent<DailyQuestItem>();
+        item.OnClickGetPrize();
+        item.OnClickGetPrize();
+        Assert.Equal(task.TaskRewardNum, Num(task.TaskRewardId));
+        Assert.True(quest.hasGotPrize);
+
+        GDM.GameData.ItemNums[12001] = 30;
+        DailyQuestItemSaveData done = quests.First(q => q.currentProgress < 1f);
+        DailyQuestData.Instance.FinishQuest((DAILY_QUEST_TYPE)done.questType, 100000000);
+        ui.OnClickRefresh();
+        Assert.Contains(done, GDM.DailyQuestSaveData.m_curQuestList);
+        Assert.DoesNotContain(quest, GDM.DailyQuestSaveData.m_curQuestList);
+        Assert.Equal(6, GDM.DailyQuestSaveData.m_curQuestList.Count);
+        ui.OnClickRefresh();
+        ui.OnClickRefresh();
+        Assert.Equal("0", Find<UILabel>(ui, "mDailyQuestRefreshNum").text);
+        Assert.Equal(0, Num(12001));
+        GDM.GameData.ItemNums[12001] = 10;
+        List<bool> answers = new List<bool>();
+        DailyQuestData.Instance.RefreshQuest(answers.Add);
+        Assert.Equal(new[] { false }, answers);
+        Assert.Equal(10, Num(12001));
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void DragonBoat_LoadsFromServer_StagesPrizeAndButton()
+    {
+        ModelArt("Prefabs/Characters/MiuSi/MiuSi_prefab");
+        new GameObject("SkyNetSDK").AddComponent<SkyNetSDKController>();
+        DragonBoatData.m_arrTaskInfo = null;
+        new GameObject("PreLoadData").AddComponent<DragonBoatServerMgr>().LoadData();
+        Assert.True(Host.StepUntil(() => DragonBoatData.m_arrTaskInfo != null));
+        List<TASK_INFO> stages = DragonBoatData.m_arrTaskInfo;
+        Assert.Equal(new[] { 10, 30, 60 }, stages.Select(s => s.conditionValue));
+        Assert.Equal("米咔碎片", DragonBoatData.getCollectItemName());
+
+        for (int i = 0; i < 10; i++) DragonBoatData.CollectSpecialItem();
+        Assert.Equal(DAILY_STATE.GET_PRIZE, stages[0].state);
+        Assert.Equal(DAILY_STATE.HAS_NOT_OPEN, stages[1].state);
+
+        DragonBoatButtonController button = new GameObject("DragonBoatButton").AddComponent<DragonBoatButtonController>();
+        button.OnShow();
+        button.OnClickAd();
+        DragonBoatPanel panel = UIMgr.Get<DragonBoatPanel>(UIPage.DragonBoatPanel);
+        Animation model = panel.GetComponentInChildren<ElfModelController>().animation;
+        Host.Step();
+        Assert.StartsWith("Idle0", model.playing);
+        Assert.Equal("在跑酷中收集10个米咔碎片", Find<UILabel>(panel, "mTaskLabel").text);
+        panel.OnClickGetPrize();
+        Assert.Equal(10000, Num(11001));
+        Assert.Equal(DAILY_STATE.HAS_GOOTED_PRIZE, stages[0].state);
+        Assert.Equal(DAILY_STATE.HAS_NOT_FINISH, stages[1].state);
+        panel.Close();
+        Assert.False(panel.gameObject.activeSelf || model.isPlaying);
+
+        // Progress is kept: a restarted game loads the config again and finds the stages where they were.
+        GDM.Reset();
+        DragonBoatData.m_arrTaskInfo = null;
+        new GameObject("PreLoadData").AddComponent<DragonBoatServerMgr>().LoadData();
+        Assert.True(Host.StepUntil(() => DragonBoatData.m_arrTaskInfo != null));
+        Assert.Equal(DAILY_STATE.HAS_GOOTED_PRIZE, DragonBoatData.m_arrTaskInfo[0].state);
+
+        // With the skin owned the button sells the elf instead, and hides once it is bought.
+        PlayerItemManager.AddItem(37010, 1, FlowReason.DragonBoat);
+        button.OnShow();
+        Assert.Equal("Miusi_Discount", Find<UISprite>(button, "mIcon").spriteName);
+        button.OnClickAd();
+        Assert.False(panel.gameObject.activeSelf);
+        ReportPaid(30017);
+        Assert.True(ElfMgr.IsUnLock(33005));
+        Assert.False(button.gameObject.activeSelf);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void Carousel_ShowsBannersInOrder_SkipsBoughtAndOutOfWindow_ClickOpensPackage()
+    {
+        long later = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 3600;
+        Server.State["circleNotice"] = JsonNode.Parse("[" +
+            "{\"displayid\":3,\"goodsid\":30017,\"goodsname\":\"a\",\"displaystarttime\":1527811200,\"displaylasttime\":0,\"carouselpausetime\":1}," +
+            "{\"displayid\":1,\"goodsid\":30007,\"goodsname\":\"b\",\"displaystarttime\":1527811200,\"displaylasttime\":0,\"carouselpausetime\":1}," +
+            "{\"displayid\":2,\"goodsid\":30006,\"goodsname\":\"c\",\"displaystarttime\":1527811200,\"displaylasttime\":0,\"carouselpausetime\":1}," +
+            "{\"displayid\":0,\"goodsid\":30021,\"goodsname\":\"d\",\"displaystarttime\":" + later + ",\"displaylasttime\":0,\"carouselpausetime\":1}]");
+        GDM.GameData.BoughtGoodsId.Add(30007);
+        CarouselDataMgr data = new GameObject("PreLoadData").AddComponent<CarouselDataMgr>();
+        data.LoadData();
+        Assert.True(Host.StepUntil(() => data.m_CarouselDataList != null));
+        Assert.Equal(4, data.m_CarouselDataList.Count);
+
+        ModelArt("Prefabs/Characters/LeiYi/LeiYi_prefab");
+        new GameObject("SkyNetSDK").AddComponent<SkyNetSDKController>();
+        MainPage main = UIMgr.Get<MainPage>(UIPage.MainPage);
+        main.Open();
+        GameObject banner = new GameObject("Carousel");
+        banner.transform.SetParent(main.transform, false);
+        CarouselMgr carousel = banner.AddComponent<CarouselMgr>();
+        UISprite icon = Find<UISprite>(carousel, "mPackageIcon");
+        Assert.Equal("Package30006", icon.spriteName);
+        Assert.True(Host.StepUntil(() => icon.spriteName == "Package30017", 60));
+        Assert.True(Host.StepUntil(() => icon.spriteName == "Package30006", 60));
+
+        carousel.OnClickCarousel();
+        ReportPaid(30006);
+        Assert.True(ElfMgr.IsUnLock(33003));
+        Assert.Equal("12500", Find<UILabel>(main, "mBeanLab").text);
+        Assert.Equal("Package30017", icon.spriteName);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void PushGift_RespectsPushPropWeightsAndBoughtGifts()
+    {
+        GDM.GameData.mIsNewGame = false;
+        GDM.GameData.BoughtGoodsId.Add(30006);
+        RevivePushCharacterMgr.m_dHasPushCharacterId = 0;
+        MainPagePushGiftMgr.InitData(new Push_Gift_Struct { push_prop = 100, list = "30006_1000;30007_1;30017" });
+        Dictionary<int, int> picks = new Dictionary<int, int> { { 0, 0 }, { 30006, 0 }, { 30007, 0 }, { 30017, 0 } };
+        for (int i = 0; i < 300; i++) picks[MainPagePushGiftMgr.GetNeedPushShopId()]++;
+        Assert.Equal(0, picks[0] + picks[30006]);
+        Assert.InRange(picks[30007], 1, 40);
+
+        MainPagePushGiftMgr.InitData(new Push_Gift_Struct { push_prop = 29, list = "30017" });
+        int offered = Enumerable.Range(0, 1000).Count(i => MainPagePushGiftMgr.GetNeedPushShopId() != 0);
+        Assert.InRange(offered, 220, 380);
+
+        GameResultPushGiftMgr.InitData(new Push_Gift_Struct { push_prop = 100, list = "30006;30007" });
+        Assert.Equal(0, GameResultPushGiftMgr.GetNeedPushShopId(999f));
+        Assert.Equal(30007, GameResultPushGiftMgr.GetNeedPushShopId(1000f));
+    }
+
+    [Fact]
+    public void CardAlbum_PiecesActivateAndUnlock_FillCosts200_MysteryCard()
+    {
+        Assert.True(PokedexMgr.IsLock(2));
+        for (int i = 1; i <= 3; i++) PokedexMgr.AddPiece(1, i.ToString());
+        PokedexMgr.Active(1);
+        Assert.True(PokedexMgr.IsActive(1) && !PokedexMgr.IsLock(2));
+        Assert.Equal(200, PokedexMgr.Live());
+
+        List<bool> paid = new List<bool>();
+        PlayerItemManager.AddItem(12001, 199, FlowReason.UnKnow);
+        PokedexMgr.AddAllPiece(2, paid.Add);
+        Assert.Equal(0, PokedexMgr.CountPiece(2));
+        PlayerItemManager.AddItem(12001, 1, FlowReason.UnKnow);
+        PokedexMgr.AddAllPiece(2, paid.Add);
+        Assert.Equal(new[] { false, true }, paid);
+        Assert.True(PokedexMgr.IsFull(2));
+        Assert.Equal(0, Num(12001));
+
+        // Card 2 is the only unlocked card and it is full: the piece drawn is a duplicate, so 500 beans.
+        PokedexMgr.UseMysteryCard(1);
+        Assert.Equal(500, Num(11001));
+        NewGameResultUI result = UIMgr.Get<NewGameResultUI>(UIPage.GameResult);
+        Assert.True(result.gameObject.activeSelf);
+        Assert.Equal("500", result.mBeanLab.text);
+
+        PokedexMgr.Active(2);
+        PokedexMgr.UseMysteryCard(1);
+        GDM.Reset();
+        Assert.Equal(1, PokedexMgr.CountPiece(3));
+        Assert.True(PokedexMgr.IsActive(2));
+        Assert.Empty(Host.Errors);
+    }
+}
