@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// The in-run screen (UIPage.BaseInGameUI): the run's HUD and the boss fight's overlay.
+/// </summary>
+public class BaseInGameUI : MonoBehaviour
+{
+	public BossGameUI mBossGameUI;
+}
