@@ -215,7 +215,7 @@ public class InGamePropItem : MonoBehaviour
         // Owned items are spent first; money or the price item is charged only when none are left.
         if (PlayerItemManager.getItemNumById(m_kInGamePropItem.ItemId) > 0)
         {
-            PlayerItemManager.MinusItem(m_kInGamePropItem.ItemId, 1, true, false, FlowReason.Card_Change, OnUseItem);
+            PlayerItemManager.MinusItem(m_kInGamePropItem.ItemId, 1, true, false, FlowReason.UseInGameProp, OnUseItem);
         }
         else
         {
@@ -257,7 +257,7 @@ public class InGamePropItem : MonoBehaviour
             }
             else
             {
-                PlayerItemManager.MinusItem(m_iPriceItemId, m_iPriceNum, true, false, FlowReason.Card_Change,OnUseItem,COMMERCIAL_BUY_SCENE.InGame_Prop_Not_Enough);
+                PlayerItemManager.MinusItem(m_iPriceItemId, m_iPriceNum, true, false, FlowReason.UseInGameProp,OnUseItem,COMMERCIAL_BUY_SCENE.InGame_Prop_Not_Enough);
             }
         }
     }

@@ -69,7 +69,7 @@ public class NewGamingTaskUIMgr : MonoBehaviour
                 int dCurrentIndex = GamingTaskData.CurrentTaskIndex;
                 List<ConfigGamingTask> dAllGarmingTask = GamingTaskData.mGamingTaskDataList;
                 ConfigGamingTask mCurrentTask = dAllGarmingTask[dCurrentIndex];//cur gameing task
-                PlayerItemManager.AddItem(mCurrentTask.m_kConfigTask.TaskRewardId, mCurrentTask.m_kConfigTask.TaskRewardNum, FlowReason.GAME_SCORE);
+                PlayerItemManager.AddItem(mCurrentTask.m_kConfigTask.TaskRewardId, mCurrentTask.m_kConfigTask.TaskRewardNum, FlowReason.FinishTask);
                 mGamingTaskUIDialog.hide(delegate ()
                 {
                     mGamingPrizeDialog.Show(mCurrentTask, OnHidePrizeDialogFinish);
