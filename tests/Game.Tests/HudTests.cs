@@ -1,0 +1,119 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>J6, J7, J11, J23, J24: the in-run HUD, its tasks, counters, props and pre-war offer.</summary>
+public class HudTests : HostTest
+{
+    static UILabel Label(Component ui, string path) { return ui.transform.Find(path).GetComponent<UILabel>(); }
+
+    /// <summary>A run with a player who has played before.</summary>
+    static PlayerProperty NewRun()
+    {
+        GDM.GameData.mIsNewGame = false;
+        return new GameObject("GameControl").AddComponent<GameControl>().mPlayerProperty;
+    }
+
+    [Fact]
+    public void Tasks_CountDownToEachTarget_RewardAndToast_ThenTheNextTask()
+    {
+        PlayerProperty player = NewRun();
+        GDM.LocalFriendData.LocalFriendDataList.Add(new FriendData { uid = "1", nickname = "Ann", topScore = 50000 });
+        GamingTaskData.InitGamingTaskData();
+        GamingTaskData.CurrentTaskIndex = 0;
+
+        // The 12 score rows and the one friend row whose band (45000-75000) holds Ann, by target.
+        List<ConfigGamingTask> tasks = GamingTaskData.mGamingTaskDataList;
+        Assert.Equal(13, tasks.Count);
+        Assert.Equal(new[] { 3000, 15000, 37000, 50000, 81000 }, tasks.Take(5).Select(t => t.ConditionValue));
+        Assert.Equal("Ann", tasks[3].m_kFriendData.nickname);
+
+        NewGamingTaskUIMgr ui = new GameObject("GamingTask").AddComponent<NewGamingTaskUIMgr>();
+        UILabel rest = Label(ui, "mGamingTaskUIDialog/m_kRestDistance");
+        UILabel toast = Label(ui, "mGamingPrizeDialog/mPrizeTips");
+        player.Point.Value = 1000;
+        ui.OnStartGame();
+        Assert.Equal("2000", rest.text);
+
+        player.Point.Value = 3200;
+        ui.UpdateScore(3200);
+        Assert.Equal(100, PlayerItemManager.getItemNumById(11001));
+        Assert.True(Host.StepUntil(() => toast.gameObject.activeInHierarchy, 30));
+        Assert.Equal("3000分奖励:", toast.text);
+        Assert.True(Host.StepUntil(() => !toast.gameObject.activeInHierarchy && rest.gameObject.activeInHierarchy, 150));
+        Assert.Equal("11800", rest.text);
+
+        // The last task is still shown and counts down its own target.
+        GamingTaskData.CurrentTaskIndex = tasks.Count - 1;
+        Assert.Equal(15000000 - 3200, GamingTaskData.GetCurrentNeedDis2GetPrize);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void Props_OwnedIsSpent_ElseThePrice_ElseNothing_MoneyWaitsForThePurchase()
+    {
+        PlayerProperty player = NewRun();
+        player.mMaxMoveSpeed.Value = 20f;
+        GDM.GameData.ItemNums[41001] = 1;
+        GDM.GameData.ItemNums[12001] = 10;
+        Transform grid = new GameObject("Props").AddComponent<InGamePropMgr>().transform.Find("mGrid");
+        InGamePropItem magnet = grid.GetChild(0).GetComponent<InGamePropItem>();
+        InGamePropItem shield = grid.GetChild(1).GetComponent<InGamePropItem>();
+        InGamePropItem points = grid.GetChild(2).GetComponent<InGamePropItem>();
+
+        magnet.OnClickItem();
+        Assert.Equal(0, PlayerItemManager.getItemNumById(41001));
+        Assert.Equal(10, PlayerItemManager.getItemNumById(12001));
+        Assert.True(player.PropMagnet.HasEffect);
+
+        // The point charge is bought for 10 diamonds and raises the ratio to 6.
+        points.OnClickItem();
+        Assert.Equal(0, PlayerItemManager.getItemNumById(12001));
+        Assert.True(player.PropPointRatio.HasEffect);
+        Assert.Equal(6, player.pointRatioMgr.RatioLv);
+
+        // Once the magnet has run out there is neither the prop nor diamonds: nothing, and the run goes on.
+        player.PropMagnet.Update(1000f);
+        magnet.OnClickItem();
+        Assert.False(player.PropMagnet.HasEffect);
+        Assert.False(GameControl.Instance.IsPaused);
+        Assert.Equal(1f, Time.timeScale);
+
+        // The shield costs money: the run waits for a purchase that off Android never comes.
+        shield.OnClickItem();
+        Host.Step(30);
+        Assert.True(GameControl.Instance.IsPaused);
+        Assert.False(player.PropShield.HasEffect);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void PreWar_OffersAtMostTwoAffordableItemsThePlayerLacks()
+    {
+        GamePlayPreWarMgr offer = new GameObject("PreWar").AddComponent<GamePlayPreWarMgr>();
+        Transform grid = offer.transform.Find("mGrid");
+        System.Func<string[]> shown = () => grid.Cast<Transform>().Where(t => t.gameObject.activeSelf)
+            .Select(t => t.Find("mIcon").GetComponent<UISprite>().spriteName).ToArray();
+
+        // 1600 beans buy 34003 (1500) but not 34001/34002 (2000); 10 diamonds buy 34004.
+        GDM.GameData.ItemNums[11001] = 1600;
+        GDM.GameData.ItemNums[12001] = 10;
+        offer.Open();
+        Assert.Equal(new[] { "Item34003", "Item34004" }, shown());
+
+        GDM.GameData.ItemNums[34004] = 1;
+        offer.Open();
+        Assert.Equal(new[] { "Item34003" }, shown());
+
+        GDM.GameData.ItemNums[11001] = 5000;
+        offer.Open();
+        string[] two = shown();
+        Assert.Equal(2, two.Distinct().Count());
+        Assert.Subset(new HashSet<string> { "Item34001", "Item34002", "Item34003" }, new HashSet<string>(two));
+
+        offer.Close();
+        Assert.Empty(shown());
+        Assert.Empty(Host.Errors);
+    }
+}
