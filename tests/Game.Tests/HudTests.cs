@@ -15,6 +15,62 @@ public class HudTests : HostTest
         return new GameObject("GameControl").AddComponent<GameControl>().mPlayerProperty;
     }
 
+    /// <summary>The in-run screen opened at a run's start, with the art its prefab carries: the power-up
+    /// icon, the distance label's tween and the pool's water.</summary>
+    static GamePlayPage OpenHud(bool usePreWarItem)
+    {
+        GamingTaskData.InitGamingTaskData();
+        GamingTaskData.CurrentTaskIndex = 0;
+        BaseInGameUI ui = UIMgr.Get<BaseInGameUI>(UIPage.BaseInGameUI);
+        GamePlayPage page = ui.mGamePlayPage;
+        page.itemProcessTemplete.SetActive(false);
+        page.itemProcessTemplete.AddComponent<ItemProcessIcon>();
+        page.distanceLabel.gameObject.AddComponent<TweenTransform>();
+        page.poolSlider.waterlAnis1.gameObject.AddComponent<MeshRenderer>();
+        page.poolSlider.waterlAnis2.gameObject.AddComponent<MeshRenderer>();
+        ui.Open();
+        page.Open(usePreWarItem, true);
+        Host.Step();
+        return page;
+    }
+
+    [Fact]
+    public void Hud_OpenResets_ShowsScoreRatioBars_DistanceEvery500m_AndPowerUpIcons()
+    {
+        PlayerProperty player = NewRun();
+        GDM.GameData.ItemNums[34003] = 1;
+        GamePlayPage page = OpenHud(true);
+        Assert.False(page.distanceLabel.gameObject.activeSelf);
+
+        // The double-coin head start is spent and runs: its icon takes the first slot.
+        Assert.Equal(0, PlayerItemManager.getItemNumById(34003));
+        Assert.True(player.BeanMulti.HasEffect);
+        ItemProcessIcon icon = page.itemProcessRoot.GetComponentsInChildren<ItemProcessIcon>().Single(i => i.effect == player.BeanMulti);
+        Assert.Equal("Item34003", icon.icon.spriteName);
+        Assert.Equal(new[] { 1, 0, 0, 0, 0 }, page.isEmptyItemPos);
+
+        player.AddBean(30);
+        Assert.Equal("30", page.pointLabel.text);
+        Assert.Equal("X1", page.pointRatioLabel.text);
+        Assert.Equal(0.3f, page.poolSlider.value, 3);
+        player.AddBean(80);
+        Assert.Equal("110", page.pointLabel.text);
+        Assert.Equal("X2", page.pointRatioLabel.text);
+        Assert.Equal(0f, page.poolSlider.value);
+        Assert.Equal(1f, page.timeSlider.value);
+
+        player.mRunDistance.Value = 499f;
+        Assert.False(page.distanceLabel.gameObject.activeSelf);
+        player.mRunDistance.Value = 500f;
+        Assert.True(page.distanceLabel.gameObject.activeSelf);
+        Assert.Equal("500M", page.distanceLabel.text);
+
+        // The effect runs out: its slot is free again.
+        player.BeanMulti.Update(1000f);
+        Assert.Equal(new[] { 0, 0, 0, 0, 0 }, page.isEmptyItemPos);
+        Assert.Empty(Host.Errors);
+    }
+
     [Fact]
     public void Tasks_CountDownToEachTarget_RewardAndToast_ThenTheNextTask()
     {
@@ -47,6 +103,34 @@ public class HudTests : HostTest
         // The last task is still shown and counts down its own target.
         GamingTaskData.CurrentTaskIndex = tasks.Count - 1;
         Assert.Equal(15000000 - 3200, GamingTaskData.GetCurrentNeedDis2GetPrize);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void Counters_ShowOnceARun_AndFollowTheCounts()
+    {
+        PlayerProperty player = NewRun();
+        GamePlayPage page = OpenHud(false);
+        foreach (string counter in new[] { "mRedPacket", "mDragonBoat" })
+        {
+            Transform root = page.transform.Find(counter);
+            Transform dialog = root.Find("mRedPacketUIDialog");
+            UILabel count = Label(dialog, "m_RedPacketCountLabel");
+            dialog.Find("mStayPosTran").localPosition = new Vector3(0, -100, 0);
+            dialog.Find("mOutPosTran").localPosition = new Vector3(300, -100, 0);
+            VarInt picked = counter == "mRedPacket" ? player.RedPocketItemCount : player.DragonBoatItemCount;
+            Assert.False(root.gameObject.activeSelf);
+
+            // The first one picked slides the counter in; later ones only count.
+            picked.Value = 1;
+            Assert.True(root.gameObject.activeSelf);
+            Assert.Equal("1", count.text);
+            Assert.True(Host.StepUntil(() => dialog.localPosition.x == 0, 30));
+            picked.Value = 2;
+            Assert.Equal("2", count.text);
+            Host.Step();
+            Assert.Equal(0, dialog.localPosition.x);
+        }
         Assert.Empty(Host.Errors);
     }
 
