@@ -18,6 +18,7 @@ public class GameControl : MonoBehaviour
 
     public PlayerView mPlayerView;
     public TrackPieceControl mTrackPieceControl;
+    public GameCamera mGameCamera;
 
     public bool IsStartGame;
     public bool IsPaused;

@@ -1,0 +1,142 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+/// <summary>J25, J26: the boss's attacks on the lanes, and the run's camera.</summary>
+public class BossCameraTests : HostTest
+{
+    static void Near(Vector3 expected, Vector3 actual, float within = 1e-3f)
+    {
+        Assert.True(Vector3.Distance(expected, actual) < within, "expected " + expected + ", got " + actual);
+    }
+
+    static bool Pooled(Component item)
+    {
+        return item.transform.parent == BossPool.Instance.transform && !item.gameObject.activeSelf;
+    }
+
+    [Fact]
+    public void BossAttacks_WarnOnALane_HitOnlyThatLane_AndGoBackToThePool()
+    {
+        PlayerView player = new GameObject("GameControl").AddComponent<GameControl>().mPlayerView;
+        BossManager boss = new GameObject("BossManager").AddComponent<BossManager>();
+        boss.mBossBehaviour.transform.position = new Vector3(0, 5, 30);
+
+        // The marker starts on the left lane (x -2.6 here), bounces across all three lanes for
+        // 1.5s, waits on the right lane 2.5 ahead, then slides in and calls back as it nears.
+        BossWarningItem warn = new GameObject("warn").AddComponent<BossWarningItem>();
+        bool warned = false;
+        float life = warn.Init(eTrack_X_State.Left, eTrack_X_State.Right, 1, 20001, 2.5f, () => warned = true);
+        Assert.Equal(1.5f + 0.8f + 2.5f / 6f, life, 3);
+        float minX = 0f, maxX = 0f;
+        for (int i = 0; i < 45; i++)
+        {
+            Host.Step();
+            minX = Mathf.Min(minX, warn.transform.position.x);
+            maxX = Mathf.Max(maxX, warn.transform.position.x);
+        }
+        Assert.True(minX < -2f && maxX > 2f);
+        Assert.True(Host.StepUntil(() => warned, 120));
+        Vector3 landed = warn.transform.position;
+        Assert.Equal(2.6f, landed.x, 3);
+        Assert.True(landed.z > 0f && landed.z < 2.5f);
+        warn.Clear();
+        Assert.True(Pooled(warn));
+
+        // The scope breaks after its clicks.
+        BossScopeItem scope = new GameObject("scope").AddComponent<BossScopeItem>();
+        scope.Init(s => s.Clear());
+        scope.OnClickItem();
+        Assert.False(Pooled(scope));
+        scope.OnClickItem();
+        Assert.True(Pooled(scope));
+
+        // The player's missile flies to the point on the boss, calls back, then goes to the pool.
+        PlayerFireMissileItem shot = new GameObject("shot").AddComponent<PlayerFireMissileItem>();
+        bool reached = false;
+        shot.Init(() => reached = true, Vector3.zero);
+        Assert.True(Host.StepUntil(() => reached, 30));
+        Near(new Vector3(0, 5, 30), shot.transform.position, 1f);
+        Assert.True(Host.StepUntil(() => Pooled(shot), 30));
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void Camera_FollowsFromBehind_Shakes_TurnsGrayOnDeath_AndPlaysItsMoves()
+    {
+        new GameObject("GameControl").AddComponent<GameControl>();
+        // The scene's camera: engine camera, grayscale effect and GameCamera on one object.
+        GameObject go = new GameObject("Main Camera");
+        go.tag = "MainCamera";
+        go.AddComponent<Camera>();
+        CameraRenderTexture gray = go.AddComponent<CameraRenderTexture>();
+        GameCamera cam = go.AddComponent<GameCamera>();
+        cam.mZDistance = 6f;
+        cam.mHDistance = 4f;
+        cam.mRotationSpeed = 5f;
+        Transform target = new GameObject("follow").transform;
+        cam.mFollowTrans = target;
+        Host.Step();
+        cam.Init();
+        Host.Step();
+        Vector3 rest = new Vector3(0, 4, -6);
+        Near(rest, go.transform.position);
+        Near(new Vector3(0, -4, 6).normalized, go.transform.forward);
+
+        target.position = new Vector3(1, 0, 10);
+        Host.Step();
+        Near(new Vector3(1, 4, 4), go.transform.position);
+        target.position = Vector3.zero;
+        Host.Step();
+
+        // A shake jolts the camera off its pose for 0.3s, then it settles back.
+        EventMgr.Broadcast(eEventType.cameraShake);
+        float moved = 0f;
+        for (int i = 0; i < 12; i++)
+        {
+            Host.Step();
+            moved = Mathf.Max(moved, Vector3.Distance(rest, go.transform.position));
+        }
+        Assert.True(moved > 0.01f);
+        Near(rest, go.transform.position);
+
+        // Death fades the picture to gray; revival turns the effect off.
+        EventMgr.Broadcast(eEventType.playerDeath);
+        Host.Step(12);
+        Assert.True(gray.enabled);
+        Assert.Equal(1f, gray.grayScaleAmount);
+        EventMgr.Broadcast(eEventType.playerRevive);
+        Assert.False(gray.enabled);
+
+        // A scripted move, relative to the player (at the origin): through (3,2,-4) to (3,1,0),
+        // then back to where the camera was, and the follow takes over again.
+        CameraAnimRoot root = new GameObject("CameraAnimRoot").AddComponent<CameraAnimRoot>();
+        CameraAnim anim = new GameObject("walkWallLeft").AddComponent<CameraAnim>();
+        anim.transform.parent = root.transform;
+        anim.mLerpLookTime = 0.5f;
+        foreach (Vector3 end in new[] { new Vector3(3, 2, -4), new Vector3(3, 1, 0) })
+        {
+            CameraAnimData data = new CameraAnimData();
+            data.mRelativekEndPos = end;
+            data.mNeedTime = 0.5f;
+            anim.mCameraAnimDatas.Add(data);
+        }
+        EventMgr<string>.Broadcast(eEventType.cameraPlayAnim, "walkWallLeft");
+        float nearFirst = float.MaxValue;
+        for (int i = 0; i < 40; i++)
+        {
+            Host.Step();
+            nearFirst = Mathf.Min(nearFirst, Vector3.Distance(new Vector3(3, 2, -4), go.transform.position));
+        }
+        Assert.True(nearFirst < 0.5f);
+        Near(new Vector3(3, 1, 0), go.transform.position);
+
+        EventMgr<float, bool>.Broadcast(eEventType.cameraEndAnim, 1f, true);
+        Host.Step(40);
+        Near(rest, go.transform.position, 0.1f);
+        target.position = new Vector3(0, 0, 5);
+        Host.Step();
+        Near(new Vector3(0, 4, -1), go.transform.position, 0.1f);
+        Assert.Empty(Host.Errors);
+    }
+}
