@@ -43,6 +43,29 @@ public class BossCameraTests : HostTest
         warn.Clear();
         Assert.True(Pooled(warn));
 
+        // The player is on the right lane. A missile aimed at the middle lane misses; a bolt on the
+        // right lane hits, and the screen flashes.
+        player.mTrack_X_State = eTrack_X_State.Right;
+        BaseInGameUI hud = UIMgr.Get<BaseInGameUI>(UIPage.BaseInGameUI);
+        hud.gameObject.SetActive(true);
+        TweenAlpha flash = hud.mBossGameUI.GetComponentInChildren<TweenAlpha>();
+        Assert.True(Host.StepUntil(() => !flash.enabled, 60));
+        List<bool> hits = new List<bool>();
+        BossFireMissileItem missile = new GameObject("missile").AddComponent<BossFireMissileItem>();
+        missile.Init(20001, boss.mBossBehaviour.mBossFireTrans, eTrack_X_State.Center, warn.transform, 0.5f, (id, hit) => hits.Add(hit), null);
+        missile.FireMissiling();
+        Assert.Equal("Fly", boss.mBossBehaviour.mAni.playing);
+        Assert.True(Host.StepUntil(() => Pooled(missile), 60));
+        Assert.Equal(new[] { false }, hits);
+        Assert.False(flash.enabled);
+
+        BossFireLightingItem bolt = new GameObject("bolt").AddComponent<BossFireLightingItem>();
+        bolt.Init(20001, boss.mBossBehaviour.mBossFireTrans, eTrack_X_State.Right, warn.transform, 0.6f, 0.3f, (id, hit) => hits.Add(hit), b => b.Clear());
+        bolt.FireLighting();
+        Assert.Equal(new[] { false, true }, hits);
+        Assert.True(flash.enabled);
+        Assert.True(Host.StepUntil(() => Pooled(bolt), 30));
+
         // The scope breaks after its clicks.
         BossScopeItem scope = new GameObject("scope").AddComponent<BossScopeItem>();
         scope.Init(s => s.Clear());
@@ -76,6 +99,7 @@ public class BossCameraTests : HostTest
         cam.mRotationSpeed = 5f;
         Transform target = new GameObject("follow").transform;
         cam.mFollowTrans = target;
+        // The scene runs (the effect's Start turns it off) before the run starts the camera.
         Host.Step();
         cam.Init();
         Host.Step();
