@@ -47,6 +47,7 @@ public class BossCameraTests : HostTest
         // right lane hits, and the screen flashes.
         player.mTrack_X_State = eTrack_X_State.Right;
         BaseInGameUI hud = UIMgr.Get<BaseInGameUI>(UIPage.BaseInGameUI);
+        hud.mGamePlayPage.gameObject.SetActive(false); // only the boss part of the in-run screen is looked at
         hud.gameObject.SetActive(true);
         TweenAlpha flash = hud.mBossGameUI.GetComponentInChildren<TweenAlpha>();
         Assert.True(Host.StepUntil(() => !flash.enabled, 60));
