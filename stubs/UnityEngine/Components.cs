@@ -15,18 +15,15 @@ namespace UnityEngine
     public class Shader : Object
     {
         public bool isSupported { get { return true; } }
-        public static Shader Find(string name) { return new Shader { name = name }; }
     }
 
     public class Material : Object
     {
         readonly Dictionary<string, float> m_Floats = new Dictionary<string, float>();
         public Material(Shader shader) { this.shader = shader; }
-        public Material(Material source) { shader = source.shader; mainTextureOffset = source.mainTextureOffset; foreach (var p in source.m_Floats) m_Floats[p.Key] = p.Value; }
         public Shader shader { get; set; }
         public HideFlags hideFlags { get; set; }
         public Vector2 mainTextureOffset { get; set; }
-        public Texture mainTexture { get; set; }
         public void SetFloat(string name, float value) { m_Floats[name] = value; }
         public float GetFloat(string name) { float v; m_Floats.TryGetValue(name, out v); return v; }
     }
@@ -39,7 +36,6 @@ namespace UnityEngine
 
     public class Texture2D : Texture
     {
-        public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, false) { }
         public Texture2D(int width, int height, TextureFormat format, bool mipmap) { this.width = width; this.height = height; }
         public void ReadPixels(Rect source, int destX, int destY) { }
         public void Apply() { }
@@ -62,7 +58,6 @@ namespace UnityEngine
         public Material sharedMaterial { get { return m_Materials[0]; } set { m_Materials[0] = value; } }
         public Material material { get { return m_Materials[0]; } set { m_Materials[0] = value; } }
         public Material[] materials { get { return m_Materials; } set { m_Materials = value; } }
-        public Material[] sharedMaterials { get { return m_Materials; } set { m_Materials = value; } }
     }
 
     public class MeshRenderer : Renderer { }
@@ -71,19 +66,14 @@ namespace UnityEngine
     public class LineRenderer : Renderer
     {
         internal Vector3[] m_Positions = new Vector3[2];
-        public float startWidth { get; private set; }
-        public float endWidth { get; private set; }
-        public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
-        public void SetVertexCount(int count) { Array.Resize(ref m_Positions, count); }
+        public void SetWidth(float start, float end) { }
         public void SetPosition(int index, Vector3 position) { m_Positions[index] = position; }
-        public Vector3 GetPosition(int index) { return m_Positions[index]; }
     }
 
     public class Camera : Behaviour
     {
         public float depth { get; set; }
         public float fieldOfView { get; set; } = 60f;
-        public RenderTexture targetTexture { get; set; }
         public static Camera main
         {
             get
@@ -136,12 +126,6 @@ namespace UnityEngine
             }
         }
 
-        public void AddClip(AnimationClip c, string name)
-        {
-            m_States[name] = new AnimationState { name = name, length = c.length, clip = c };
-            if (clip == null) clip = c;
-        }
-
         public bool Play() { if (clip == null) clip = new AnimationClip { name = name }; return Play(clip.name); }
         public bool Play(string animation)
         {
@@ -152,11 +136,8 @@ namespace UnityEngine
             playing = animation;
             return true;
         }
-        public void CrossFade(string animation) { Play(animation); }
         public void CrossFade(string animation, float fadeLength) { Play(animation); }
-        public bool IsPlaying(string animation) { return isPlaying && playing == animation; }
         public void Stop() { isPlaying = false; playing = null; foreach (AnimationState s in m_States.Values) s.enabled = false; }
-        public void Stop(string animation) { if (playing == animation) Stop(); }
         public void Sample() { }
     }
 
@@ -165,9 +146,7 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
         public float time { get; private set; }
         public void Play() { isPlaying = true; }
-        public void Play(bool withChildren) { Play(); }
         public void Stop() { isPlaying = false; }
-        public void Stop(bool withChildren) { Stop(); }
         public void Clear() { time = 0; }
         public void Simulate(float t, bool withChildren, bool restart) { time = restart ? t : time + t; }
     }

@@ -9,11 +9,8 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Console.WriteLine(message); }
-        public static void Log(object message, Object context) { Log(message); }
         public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
-        public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); }
-        public static void LogError(object message, Object context) { LogError(message); }
         public static void LogException(Exception e)
         {
             Host.Errors.Add(e);
@@ -37,8 +34,7 @@ namespace UnityEngine
     public class AsyncOperation : YieldInstruction, IAsyncYield
     {
         public bool isDone { get; private set; }
-        public float progress { get; private set; }
-        internal void Complete() { isDone = true; progress = 1f; }
+        internal void Complete() { isDone = true; }
     }
 
     public static class Time
@@ -48,7 +44,6 @@ namespace UnityEngine
         public static float unscaledTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
         public static float realtimeSinceStartup { get { return unscaledTime; } }
-        public static int frameCount { get { return Runtime.s_FrameCount; } }
         public static float timeScale { get; set; } = 1f;
 
         internal static void Advance(float dt)
@@ -70,22 +65,11 @@ namespace UnityEngine
     public static class SystemInfo
     {
         public static bool supportsImageEffects { get { return true; } }
-        public static bool supportsRenderTextures { get { return true; } }
     }
 
-    /// <summary>Kept in memory for the run, as the stand-in has no registry to write to.</summary>
+    /// <summary>Nothing is kept between runs here, so there is nothing to write.</summary>
     public static class PlayerPrefs
     {
-        internal static readonly Dictionary<string, object> s_Values = new Dictionary<string, object>();
-        public static void SetInt(string key, int value) { s_Values[key] = value; }
-        public static int GetInt(string key, int defaultValue = 0) { object v; return s_Values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
-        public static void SetFloat(string key, float value) { s_Values[key] = value; }
-        public static float GetFloat(string key, float defaultValue = 0) { object v; return s_Values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
-        public static void SetString(string key, string value) { s_Values[key] = value; }
-        public static string GetString(string key, string defaultValue = "") { object v; return s_Values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
-        public static bool HasKey(string key) { return s_Values.ContainsKey(key); }
-        public static void DeleteKey(string key) { s_Values.Remove(key); }
-        public static void DeleteAll() { s_Values.Clear(); }
         public static void Save() { }
     }
 
@@ -138,7 +122,6 @@ namespace UnityEngine
             return blank;
         }
 
-        public static void UnloadUnusedAssets() { }
     }
 
     [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
@@ -150,10 +133,4 @@ namespace UnityEngine
     public sealed class RequireComponent : Attribute { public Type m_Type0; public RequireComponent(Type t) { m_Type0 = t; } }
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class TooltipAttribute : Attribute { public TooltipAttribute(string tooltip) { } }
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
 }

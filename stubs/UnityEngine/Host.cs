@@ -60,12 +60,11 @@ namespace UnityEngine
             Application.s_PersistentDataPath = path;
         }
 
-        /// <summary>Destroys every object and forgets assets, scenes, prefs, time and errors.</summary>
+        /// <summary>Destroys every object and forgets assets, scenes, time and errors.</summary>
         public static void Reset()
         {
             Runtime.Reset();
             Resources.s_Assets.Clear();
-            PlayerPrefs.s_Values.Clear();
             Errors.Clear();
             Time.Reset();
             Application.loadedLevelName = "";

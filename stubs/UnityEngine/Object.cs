@@ -143,13 +143,6 @@ namespace UnityEngine
             foreach (Transform child in go.m_Transform.m_Children.ToArray())
                 Walk(child.gameObject, true, includeInactive, list);
         }
-
-        public static GameObject Find(string name)
-        {
-            foreach (GameObject go in Runtime.SceneObjects())
-                if (go.name == name && go.activeInHierarchy) return go;
-            return null;
-        }
     }
 
     public class Component : Object
@@ -172,7 +165,6 @@ namespace UnityEngine
         public Animation animation { get { return GetComponent<Animation>(); } }
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
         public Camera camera { get { return GetComponent<Camera>(); } }
-        public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
         public Collider collider { get { return GetComponent<Collider>(); } }
     }
 
@@ -232,9 +224,6 @@ namespace UnityEngine
         public void StopAllCoroutines() { Runtime.StopCoroutines(this, c => true); }
 
         public void Invoke(string methodName, float time) { Runtime.Invoke(this, methodName, time); }
-        public void CancelInvoke() { Runtime.CancelInvoke(this, null); }
-        public void CancelInvoke(string methodName) { Runtime.CancelInvoke(this, methodName); }
-        public bool IsInvoking(string methodName) { return Runtime.IsInvoking(this, methodName); }
 
         public static void print(object message) { Debug.Log(message); }
     }

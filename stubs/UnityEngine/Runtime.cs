@@ -220,10 +220,6 @@ namespace UnityEngine
         {
             s_Invokes.RemoveAll(i => i.owner == (object)owner && (method == null || i.method == method));
         }
-        internal static bool IsInvoking(MonoBehaviour owner, string method)
-        {
-            return s_Invokes.Exists(i => i.owner == (object)owner && i.method == method);
-        }
 
         // ---------------------------------------------------------------- destroy
 
