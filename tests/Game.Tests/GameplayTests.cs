@@ -63,6 +63,11 @@ public class GameplayTests : HostTest
         Assert.Same(t0, t1.mPreTrackPiece);
         Near(new Vector3(10, 0, 10), t1.mNextTrackPiece.transform.position);
 
+        // A quarter along T0 the run has turned a quarter of the way to T0's end rotation.
+        Quaternion turn = Quaternion.identity;
+        track.GetMoveEndPos(0f, track.StartPos() + new Vector3(0, 0, 2.5f), ref turn);
+        Assert.Equal(22.5f, turn.eulerAngles.y, 2);
+
         // 12 from the start: 10 along T0, then 2 along T1, which runs along x.
         Vector3 forward = Vector3.zero;
         Near(new Vector3(2, 0, 10), track.GetMoveEndPos(12f, track.StartPos(), ref forward));
