@@ -18,6 +18,21 @@ public abstract class HostTest : IDisposable
         GDM.Reset();
     }
 
+    /// <summary>The dialog page's art that DialogPage reads: a face with its animation for each mood.</summary>
+    protected static void RegisterDialogArt()
+    {
+        GameObject art = Host.CreatePrefab("DialogPage");
+        DialogPage page = art.AddComponent<DialogPage>();
+        page.moods = new GameObject[3];
+        for (int i = 0; i < 3; i++)
+        {
+            page.moods[i] = new GameObject("mood" + i);
+            page.moods[i].transform.SetParent(art.transform, false);
+            page.moods[i].AddComponent<Animation>();
+        }
+        Host.RegisterAsset("Prefabs/UI/DialogPage", art);
+    }
+
     public virtual void Dispose()
     {
         Host.Reset();

@@ -13,16 +13,7 @@ public class MailFriendTests : ServerTest
         GameObject bar = Host.CreatePrefab("ShopTopTab");
         bar.AddComponent<ShopTopUI>();
         Host.RegisterAsset("Prefabs/UI/Shop/ShopTopTab", bar);
-        GameObject art = Host.CreatePrefab("DialogPage");
-        DialogPage page = art.AddComponent<DialogPage>();
-        page.moods = new GameObject[3];
-        for (int i = 0; i < 3; i++)
-        {
-            page.moods[i] = new GameObject("mood" + i);
-            page.moods[i].transform.SetParent(art.transform, false);
-            page.moods[i].AddComponent<Animation>();
-        }
-        Host.RegisterAsset("Prefabs/UI/DialogPage", art);
+        RegisterDialogArt();
     }
 
     static T Child<T>(Component c, string path) { return c.transform.Find(path).GetComponent<T>(); }

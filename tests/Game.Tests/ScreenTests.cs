@@ -33,17 +33,7 @@ public class ScreenTests : HostTest
     [Fact]
     public void Dialog_YesNoEscape_AnswerTrueFalseFalse()
     {
-        // The dialog's art: a face for each mood.
-        GameObject art = Host.CreatePrefab("DialogPage");
-        DialogPage page = art.AddComponent<DialogPage>();
-        page.moods = new GameObject[3];
-        for (int i = 0; i < 3; i++)
-        {
-            page.moods[i] = new GameObject("mood" + i);
-            page.moods[i].transform.SetParent(art.transform, false);
-            page.moods[i].AddComponent<Animation>();
-        }
-        Host.RegisterAsset("Prefabs/UI/DialogPage", art);
+        RegisterDialogArt();
 
         DialogPage dialog = UIMgr.Get<DialogPage>(UIPage.DialogPage);
         List<bool> answers = new List<bool>();
