@@ -6,6 +6,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Reflection.Emit;
 
 namespace UnityEngine
 {
@@ -368,7 +369,8 @@ namespace UnityEngine
         /// What a prefab would have linked: a null field of one of the game's own component types links
         /// the nearest carrier in the hierarchy, or else (and for engine types) a new child named after
         /// the field carries it; a GameObject field gets an empty child; Material and AnimationCurve
-        /// fields get blank ones; an array of objects is empty, as Unity's serializer leaves it.
+        /// fields get blank ones; an array of objects is empty, as Unity's serializer leaves it. A field
+        /// that the script's own code stores to starts null: the script fills it at run time.
         /// </summary>
         internal static void FillSerializedFields(Component c)
         {
@@ -377,7 +379,7 @@ namespace UnityEngine
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (!IsSerialized(f) || f.IsDefined(typeof(HideInInspector), false) || f.GetValue(c) != null) continue;
+                    if (!IsSerialized(f) || f.IsDefined(typeof(HideInInspector), false) || f.GetValue(c) != null || AssignedByOwnCode(t).Contains(f.MetadataToken)) continue;
                     Type ft = f.FieldType;
                     if (ft == typeof(Material)) f.SetValue(c, new Material((Shader)null));
                     else if (ft == typeof(AnimationCurve)) f.SetValue(c, new AnimationCurve());
@@ -398,6 +400,50 @@ namespace UnityEngine
                     }
                 }
             }
+        }
+
+        static readonly Dictionary<Type, HashSet<int>> s_Assigned = new Dictionary<Type, HashSet<int>>();
+        static readonly Dictionary<short, OpCode> s_OpCodes = new Dictionary<short, OpCode>();
+
+        /// <summary>The fields that the type's own methods (not its constructors) store to, its
+        /// coroutines and lambdas included: the script fills those itself at run time.</summary>
+        static HashSet<int> AssignedByOwnCode(Type type)
+        {
+            HashSet<int> set;
+            if (s_Assigned.TryGetValue(type, out set)) return set;
+            if (s_OpCodes.Count == 0)
+                foreach (FieldInfo o in typeof(OpCodes).GetFields(BindingFlags.Public | BindingFlags.Static))
+                    s_OpCodes[((OpCode)o.GetValue(null)).Value] = (OpCode)o.GetValue(null);
+            set = new HashSet<int>();
+            CollectStores(type, set);
+            s_Assigned[type] = set;
+            return set;
+        }
+
+        static void CollectStores(Type type, HashSet<int> set)
+        {
+            const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+            foreach (MethodInfo m in type.GetMethods(All))
+            {
+                MethodBody body = m.GetMethodBody();
+                byte[] il = body == null ? null : body.GetILAsByteArray();
+                for (int i = 0; il != null && i < il.Length;)
+                {
+                    OpCode op = s_OpCodes[il[i] == 0xFE ? (short)(0xFE00 | il[i + 1]) : (short)il[i]];
+                    i += op.Size;
+                    if (op == OpCodes.Stfld) set.Add(type.Module.ResolveField(BitConverter.ToInt32(il, i), type.IsGenericType ? type.GetGenericArguments() : null, m.IsGenericMethod ? m.GetGenericArguments() : null).MetadataToken);
+                    switch (op.OperandType)
+                    {
+                        case OperandType.InlineNone: break;
+                        case OperandType.ShortInlineBrTarget: case OperandType.ShortInlineI: case OperandType.ShortInlineVar: i += 1; break;
+                        case OperandType.InlineVar: i += 2; break;
+                        case OperandType.InlineI8: case OperandType.InlineR: i += 8; break;
+                        case OperandType.InlineSwitch: i += 4 + 4 * BitConverter.ToInt32(il, i); break;
+                        default: i += 4; break;
+                    }
+                }
+            }
+            foreach (Type nested in type.GetNestedTypes(All)) CollectStores(nested, set);
         }
 
         static Transform NewChild(Component c, string name)

@@ -51,6 +51,13 @@ public class GameplayTests : HostTest
         Road("start000", 90f, false);
         Road("xinshou_new", 0f, true);
         TrackPieceControl track = NewGame().mTrackPieceControl;
+        Quaternion turn = Quaternion.identity;
+        System.IO.StringWriter log = new System.IO.StringWriter();
+        System.Console.SetError(log);
+        Assert.Equal(Vector3.zero, track.GetMoveEndPos(1f, Vector3.one, ref turn));
+        System.Console.SetError(new System.IO.StreamWriter(System.Console.OpenStandardError()) { AutoFlush = true });
+        Assert.Contains("getMoveDir is error", log.ToString());
+        Assert.Equal(0, track.transform.childCount);
         track.InitData(eEndlessState.newGuide);
 
         TrackPiece t0 = track.mCurrentTrackPiece, t1 = t0.mNextTrackPiece;
@@ -64,7 +71,6 @@ public class GameplayTests : HostTest
         Near(new Vector3(10, 0, 10), t1.mNextTrackPiece.transform.position);
 
         // A quarter along T0 the run has turned a quarter of the way to T0's end rotation.
-        Quaternion turn = Quaternion.identity;
         track.GetMoveEndPos(0f, track.StartPos() + new Vector3(0, 0, 2.5f), ref turn);
         Assert.Equal(22.5f, turn.eulerAngles.y, 2);
 
@@ -195,6 +201,9 @@ public class GameplayTests : HostTest
 
         // The elf closes mFollowSpeed × deltaTime of the gap each frame and turns as the player.
         ElfControl elf = new GameObject("elf").AddComponent<ElfControl>();
+        elf.ShowElf();
+        Assert.Equal("Prefabs/Elf/MiRuiSi@Fly(Clone)", elf.mElfObj.name);
+        Assert.Same(elf.mElfRoot, elf.mElfObj.transform.parent);
         elf.mPlayer = player.transform;
         elf.mFollowSpeed = 6f;
         player.transform.localPosition = new Vector3(0, 0, 10);
