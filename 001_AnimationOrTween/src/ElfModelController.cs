@@ -5,6 +5,7 @@ using UnityEngine;
 /// Plays an elf model shown on a page: while idling, one of its idle clips (Idle01-Idle03) after
 /// another, picked at random, until StopIdle.
 /// </summary>
+[RequireComponent(typeof(Animation))]
 public class ElfModelController : MonoBehaviour
 {
 	public void StartIdleRandom()

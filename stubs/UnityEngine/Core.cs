@@ -81,7 +81,8 @@ namespace UnityEngine
 
     /// <summary>
     /// What the host registered under a path; else a TextAsset from the Resources/ folder beside the
-    /// build; else a blank placeholder (missing art).
+    /// build; else the prefab that a Resources/<path>.prefab file there lays out (PrefabFile); else a
+    /// blank placeholder (missing art).
     /// </summary>
     public static class Resources
     {
@@ -106,6 +107,12 @@ namespace UnityEngine
                     if (File.Exists(file)) return new TextAsset(File.ReadAllText(file)) { name = Path.GetFileName(path) };
                 }
             if (type == typeof(TextAsset)) return null;
+            string prefab = Path.Combine(AppContext.BaseDirectory, "Resources", path + ".prefab");
+            if (!s_Assets.ContainsKey(path) && File.Exists(prefab))
+            {
+                Host.RegisterAsset(path, PrefabFile.Build(path, prefab));
+                return Load(path, type);
+            }
             return Placeholder(path, type);
         }
 

@@ -12,14 +12,6 @@ public class EventTests : ServerTest
 
     static int Num(int itemId) { return PlayerItemManager.getItemNumById(itemId); }
 
-    /// <summary>An elf model's art: it carries the Animation its idle plays on.</summary>
-    static void ModelArt(string path)
-    {
-        GameObject model = Host.CreatePrefab(path);
-        model.AddComponent<Animation>();
-        Host.RegisterAsset(path, model);
-    }
-
     static void ReportPaid(int shopId)
     {
         SkyNetSDKController sdk = UnityEngine.Object.FindObjectOfType(typeof(SkyNetSDKController)) as SkyNetSDKController;
@@ -37,9 +29,6 @@ public class EventTests : ServerTest
         Assert.All(quests, q => Assert.Equal(q.questType, DailyQuestData.Instance.GetConfigTaskById(q.questId).ConditionType));
         Assert.Equal(0, GDM.DailyQuestSaveData.m_uiCurrentRefreshNum);
 
-        GameObject row = Host.CreatePrefab("DailyQuestItem");
-        row.AddComponent<DailyQuestItem>();
-        Host.RegisterAsset("Prefabs/UI/DailyQuest/DailyQuestItem", row);
         DailyQuestUIMgr ui = new GameObject("DailyQuest").AddComponent<DailyQuestUIMgr>();
         ui.Open();
         ui.OnClickRefresh();
@@ -79,10 +68,8 @@ public class EventTests : ServerTest
     [Fact]
     public void DragonBoat_LoadsFromServer_StagesPrizeAndButton()
     {
-        ModelArt("Prefabs/Characters/MiuSi/MiuSi_prefab");
-        new GameObject("SkyNetSDK").AddComponent<SkyNetSDKController>();
         DragonBoatData.m_arrTaskInfo = null;
-        new GameObject("PreLoadData").AddComponent<DragonBoatServerMgr>().LoadData();
+        Program.BuildGame();
         Assert.True(Host.StepUntil(() => DragonBoatData.m_arrTaskInfo != null));
         List<TASK_INFO> stages = DragonBoatData.m_arrTaskInfo;
         Assert.Equal(new[] { 10, 30, 60 }, stages.Select(s => s.conditionValue));
@@ -92,7 +79,7 @@ public class EventTests : ServerTest
         Assert.Equal(DAILY_STATE.GET_PRIZE, stages[0].state);
         Assert.Equal(DAILY_STATE.HAS_NOT_OPEN, stages[1].state);
 
-        DragonBoatButtonController button = new GameObject("DragonBoatButton").AddComponent<DragonBoatButtonController>();
+        DragonBoatButtonController button = UIMgr.Get<MainPage>(UIPage.MainPage).GetComponentsInChildren<DragonBoatButtonController>(true)[0];
         button.OnShow();
         button.OnClickAd();
         DragonBoatPanel panel = UIMgr.Get<DragonBoatPanel>(UIPage.DragonBoatPanel);
@@ -141,13 +128,10 @@ public class EventTests : ServerTest
         Assert.True(Host.StepUntil(() => data.m_CarouselDataList != null));
         Assert.Equal(4, data.m_CarouselDataList.Count);
 
-        ModelArt("Prefabs/Characters/LeiYi/LeiYi_prefab");
         new GameObject("SkyNetSDK").AddComponent<SkyNetSDKController>();
         MainPage main = UIMgr.Get<MainPage>(UIPage.MainPage);
         main.Open();
-        GameObject banner = new GameObject("Carousel");
-        banner.transform.SetParent(main.transform, false);
-        CarouselMgr carousel = banner.AddComponent<CarouselMgr>();
+        CarouselMgr carousel = main.GetComponentInChildren<CarouselMgr>();
         UISprite icon = Find<UISprite>(carousel, "mPackageIcon");
         Assert.Equal("Package30006", icon.spriteName);
         Assert.True(Host.StepUntil(() => icon.spriteName == "Package30017", 60));

@@ -147,6 +147,7 @@ public class GameplayTests : HostTest
         // The road goes back to the pool two steps on, and its coins with it.
         List<Transform> coins = new List<Transform>();
         foreach (Transform coin in onRoad) coins.Add(coin);
+        Assert.All(coins, coin => Assert.Equal(11001, coin.GetComponent<RoadItem>().ItemId));
         for (int i = 0; i < 3; i++) game.mTrackPieceControl.GoToNextTrack();
         Assert.All(coins, coin =>
         {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -16,21 +17,8 @@ public abstract class HostTest : IDisposable
         Host.Reset();
         Host.SetPersistentDataPath(DataPath);
         GDM.Reset();
-    }
-
-    /// <summary>The dialog page's art that DialogPage reads: a face with its animation for each mood.</summary>
-    protected static void RegisterDialogArt()
-    {
-        GameObject art = Host.CreatePrefab("DialogPage");
-        DialogPage page = art.AddComponent<DialogPage>();
-        page.moods = new GameObject[3];
-        for (int i = 0; i < 3; i++)
-        {
-            page.moods[i] = new GameObject("mood" + i);
-            page.moods[i].transform.SetParent(art.transform, false);
-            page.moods[i].AddComponent<Animation>();
-        }
-        Host.RegisterAsset("Prefabs/UI/DialogPage", art);
+        // The game finds its one CarouselDataMgr once and keeps it, as its Game scene loads once.
+        typeof(CarouselDataMgr).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
     }
 
     public virtual void Dispose()

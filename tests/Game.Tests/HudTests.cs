@@ -15,19 +15,13 @@ public class HudTests : HostTest
         return new GameObject("GameControl").AddComponent<GameControl>().mPlayerProperty;
     }
 
-    /// <summary>The in-run screen opened at a run's start, with the art its prefab carries: the power-up
-    /// icon, the distance label's tween and the pool's water.</summary>
+    /// <summary>The in-run screen opened at a run's start.</summary>
     static GamePlayPage OpenHud(bool usePreWarItem)
     {
         GamingTaskData.InitGamingTaskData();
         GamingTaskData.CurrentTaskIndex = 0;
         BaseInGameUI ui = UIMgr.Get<BaseInGameUI>(UIPage.BaseInGameUI);
         GamePlayPage page = ui.mGamePlayPage;
-        page.itemProcessTemplete.SetActive(false);
-        page.itemProcessTemplete.AddComponent<ItemProcessIcon>();
-        page.distanceLabel.gameObject.AddComponent<TweenTransform>();
-        page.poolSlider.waterlAnis1.gameObject.AddComponent<MeshRenderer>();
-        page.poolSlider.waterlAnis2.gameObject.AddComponent<MeshRenderer>();
         ui.Open();
         page.Open(usePreWarItem, true);
         Host.Step();

@@ -9,11 +9,6 @@ public class MailFriendTests : ServerTest
     public MailFriendTests()
     {
         GDM.GameData.UserUID = "100001";
-        // The art the pages read: the shop top bar the mail page adds, the dialog's mood faces.
-        GameObject bar = Host.CreatePrefab("ShopTopTab");
-        bar.AddComponent<ShopTopUI>();
-        Host.RegisterAsset("Prefabs/UI/Shop/ShopTopTab", bar);
-        RegisterDialogArt();
     }
 
     static T Child<T>(Component c, string path) { return c.transform.Find(path).GetComponent<T>(); }

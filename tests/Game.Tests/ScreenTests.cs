@@ -33,8 +33,6 @@ public class ScreenTests : HostTest
     [Fact]
     public void Dialog_YesNoEscape_AnswerTrueFalseFalse()
     {
-        RegisterDialogArt();
-
         DialogPage dialog = UIMgr.Get<DialogPage>(UIPage.DialogPage);
         List<bool> answers = new List<bool>();
         dialog.OpenYesNo("Buy it?", "Shop", "Yes", "No", answers.Add);
