@@ -30,7 +30,6 @@ public class PackageInterface
 			return;
 		}
 
-		DsTrack.MyCustomEventFlow(((int)DataStatisticsType.CommercialClickBuy).ToString(), ((int)source).ToString(), product.CostID.ToString(), product.CostPrice.ToString());
 		ThirdPaymentMgr.PurchaseProduct(product.ProductId, (bool bought) =>
 		{
 			if (bought)

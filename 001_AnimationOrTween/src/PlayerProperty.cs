@@ -16,7 +16,6 @@ public class PlayerProperty : MonoBehaviour
     public ItemEffect PropPointRatio = new ItemEffect();
 
     public VarInt Point = new VarInt();
-    public VarInt Bean = new VarInt();
     public VarInt Damond = new VarInt();
     public VarInt Spar = new VarInt();
     public VarInt Box = new VarInt();
@@ -43,7 +42,6 @@ public class PlayerProperty : MonoBehaviour
     /// </summary>
     public void AddBean(int value)
     {
-        Bean.Value += value;
         Point.Value += value * pointRatioMgr.RatioLv;
         pointRatioMgr.AddPool(value);
     }

@@ -30,7 +30,6 @@ public class PickupTests : HostTest
         runner.position = new Vector3(0, 0, 5);
         Host.Step();
         Assert.False(bean.gameObject.activeSelf);
-        Assert.Equal(1, player.Bean.Value);
         Assert.Equal(1, player.Point.Value);
         Assert.True(diamond.gameObject.activeSelf);
 
@@ -45,7 +44,7 @@ public class PickupTests : HostTest
 
         // 12 ahead, within the magnet's reach: the bean flies in and is picked.
         Assert.True(Host.StepUntil(() => !far.gameObject.activeSelf, 30));
-        Assert.Equal(2, player.Bean.Value);
+        Assert.Equal(102, player.Point.Value);
         Assert.Empty(Host.Errors);
     }
 }
