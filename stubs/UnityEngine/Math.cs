@@ -236,7 +236,6 @@ namespace UnityEngine
         public static float Cos(float f) { return (float)Math.Cos(f); }
         public static float Sign(float f) { return f >= 0 ? 1f : -1f; }
         public static int FloorToInt(float f) { return (int)Math.Floor(f); }
-        public static float Floor(float f) { return (float)Math.Floor(f); }
     }
 
     public struct Color

@@ -11,7 +11,6 @@ namespace UnityEngine
     {
         internal readonly List<KeyValuePair<string, string>> m_Fields = new List<KeyValuePair<string, string>>();
         public void AddField(string fieldName, string value) { m_Fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
-        public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
     }
 
     public class WWW : IDisposable, IAsyncYield
@@ -21,10 +20,8 @@ namespace UnityEngine
         readonly Task<string> m_Task;
         string m_Error;
 
-        public WWW(string url) : this(url, (WWWForm)null) { }
         public WWW(string url, WWWForm form)
         {
-            this.url = url;
             m_Task = Send(url, form);
         }
 
@@ -48,11 +45,9 @@ namespace UnityEngine
             finally { System.Threading.Interlocked.Decrement(ref s_InFlight); }
         }
 
-        public string url { get; private set; }
         public bool isDone { get { return m_Task.IsCompleted; } }
         public string text { get { return isDone ? m_Task.Result : ""; } }
         public string error { get { return isDone ? m_Error : null; } }
-        public float progress { get { return isDone ? 1f : 0f; } }
         public void Dispose() { }
     }
 }
