@@ -1,9 +1,7 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 /// <summary>
-/// Where the boss fight's items go when they are done: each is reset, hidden under the pool and
-/// kept with the others of its type.
+/// Where the boss fight's items go when they are done: each is reset and hidden under the pool.
 /// </summary>
 public class BossPool : MonoBehaviour
 {
@@ -23,17 +21,10 @@ public class BossPool : MonoBehaviour
         }
     }
 
-    private Dictionary<eBossItemType, List<Transform>> mFree = new Dictionary<eBossItemType, List<Transform>>();
-
     public void RecycleBossItem(Transform item, eBossItemType type)
     {
         item.GetComponent<BossPoolItem>().Reset();
         item.gameObject.SetActive(false);
         item.parent = transform;
-        if (!mFree.ContainsKey(type))
-        {
-            mFree[type] = new List<Transform>();
-        }
-        mFree[type].Add(item);
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -61,11 +62,15 @@ public class BossCameraTests : HostTest
         Assert.False(flash.enabled);
 
         BossFireLightingItem bolt = new GameObject("bolt").AddComponent<BossFireLightingItem>();
+        // Its type, as the bolt's prefab (Prefabs/Boss/BossFireLightingItem) sets it; Clear pools it with it.
+        FieldInfo boltType = typeof(BossFireLightingItem).GetField("mBossItemType", BindingFlags.NonPublic | BindingFlags.Instance);
+        boltType.SetValue(bolt, eBossItemType.BossFireLightingItem);
         bolt.Init(20001, boss.mBossBehaviour.mBossFireTrans, eTrack_X_State.Right, warn.transform, 0.6f, 0.3f, (id, hit) => hits.Add(hit), b => b.Clear());
         bolt.FireLighting();
         Assert.Equal(new[] { false, true }, hits);
         Assert.True(flash.enabled);
         Assert.True(Host.StepUntil(() => Pooled(bolt), 30));
+        Assert.Equal(eBossItemType.BossFireLightingItem, boltType.GetValue(bolt));
 
         // The scope breaks after its clicks.
         BossScopeItem scope = new GameObject("scope").AddComponent<BossScopeItem>();
