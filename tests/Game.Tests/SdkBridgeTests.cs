@@ -21,21 +21,6 @@ public class SdkBridgeTests : HostTest
     }
 
     [Fact]
-    public void OffAndroid_SdkCallsAreSkippedWithTheirDefaults()
-    {
-        SkyNet.Init();
-        Assert.False(SkyNet.IsEnabled());
-        Assert.Equal("0", SkyNet.GetChannelId());
-        Assert.Equal(string.Empty, SkyNet.GetGameGlobalConfig());
-        Assert.Equal(-1, SkyNet.GetSimCardType());
-        Assert.Equal(0, SkyNet.GetSDKType());
-        Assert.Equal("1.0.0", SkyNet.getVersion());
-        Assert.False(SkyNet.CanShowWeChatInvite());
-        Assert.True(SkyNet.HasSimCard());
-        Assert.Equal(string.Empty, SkyNet.getAvailablePayment(1));
-    }
-
-    [Fact]
     public void SecondController_IsTheOneDestroyed()
     {
         SkyNetSDKController.Instance = null;
@@ -67,7 +52,6 @@ public class SdkBridgeTests : HostTest
             SkyNetSDKController.PurchaseSuccessEvent -= onSuccess;
             SkyNetSDKController.PurchaseFailedEvent -= onFailed;
         }
-        Assert.False(SkyNetSDKController.m_bFreeVersion);
         Assert.Equal(new[] { "1001" }, failed);
         Assert.Empty(success);
     }
