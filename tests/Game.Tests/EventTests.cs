@@ -167,6 +167,7 @@ public class EventTests : ServerTest
         GDM.GameData.mIsNewGame = false;
         GDM.GameData.BoughtGoodsId.Add(30006);
         RevivePushCharacterMgr.m_dHasPushCharacterId = 0;
+        UnityEngine.Random.InitState(7); // the same draws each run
         MainPagePushGiftMgr.InitData(new Push_Gift_Struct { push_prop = 100, list = "30006_1000;30007_1;30017" });
         Dictionary<int, int> picks = new Dictionary<int, int> { { 0, 0 }, { 30006, 0 }, { 30007, 0 }, { 30017, 0 } };
         for (int i = 0; i < 300; i++) picks[MainPagePushGiftMgr.GetNeedPushShopId()]++;
