@@ -61,10 +61,10 @@ public class BossCameraTests : HostTest
         Assert.Equal(new[] { false }, hits);
         Assert.False(flash.enabled);
 
-        BossFireLightingItem bolt = new GameObject("bolt").AddComponent<BossFireLightingItem>();
-        // Its type, as the bolt's prefab (Prefabs/Boss/BossFireLightingItem) sets it; Clear pools it with it.
+        // The bolt from its prefab, which files it under its own type; Clear pools it with that type.
+        GameObject boltArt = Resources.Load(AndroidAdManager.GetEnumDes(eBossItemType.BossFireLightingItem)) as GameObject;
+        BossFireLightingItem bolt = (Object.Instantiate(boltArt) as GameObject).GetComponent<BossFireLightingItem>();
         FieldInfo boltType = typeof(BossFireLightingItem).GetField("mBossItemType", BindingFlags.NonPublic | BindingFlags.Instance);
-        boltType.SetValue(bolt, eBossItemType.BossFireLightingItem);
         bolt.Init(20001, boss.mBossBehaviour.mBossFireTrans, eTrack_X_State.Right, warn.transform, 0.6f, 0.3f, (id, hit) => hits.Add(hit), b => b.Clear());
         bolt.FireLighting();
         Assert.Equal(new[] { false, true }, hits);

@@ -47,4 +47,23 @@ public class PickupTests : HostTest
         Assert.Equal(102, player.Point.Value);
         Assert.Empty(Host.Errors);
     }
+
+    [Fact]
+    public void FiveTimesItem_SwapsForTheMysteryCard_WhileTheCardIsDue()
+    {
+        new GameObject("GameControl").AddComponent<GameControl>();
+        UnityEngine.Random.InitState(14); // the draw falls within the card's 0.2 chance
+        RoadItem five = Item(RoadItemType.PointMulti, 20003, 40f);
+        Host.Step(10);
+        Assert.False(five.gameObject.activeSelf);
+        RoadItem card = Object.FindObjectOfType<RoadItem>();
+        Assert.Equal(35001, card.ItemId);
+        Assert.Equal(new Vector3(0, 0, 40), card.transform.position);
+
+        // Picked up or passed, the card is not pooled: it goes for good.
+        card.gameObject.SetActive(false);
+        Host.Step();
+        Assert.True(card == null);
+        Assert.Empty(Host.Errors);
+    }
 }
