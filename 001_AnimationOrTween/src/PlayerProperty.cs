@@ -56,5 +56,13 @@ public class PlayerProperty : MonoBehaviour
             return;
         }
         pointRatioMgr.Update(Time.deltaTime);
+        float distance = mMoveSpeed.Value * Time.deltaTime;
+        mRunDistance.Value += distance;
+        DragonBoatData.AddiveRunDistance += distance;
+        CollectLetterSaveData.AddiveRunDistance += distance;
+        foreach (ItemEffect effect in new ItemEffect[] { Magnet, PropMagnet, BeanMulti, MagicShoes, Shield, SuperSpeed, PropShield, PropPointRatio })
+        {
+            effect.Update(distance);
+        }
     }
 }

@@ -159,7 +159,8 @@ public class GameplayTests : HostTest
     [Fact]
     public void PowerUp_RunsDownWithDistance_AndReportsStartAndEnd()
     {
-        PlayerProperty player = NewGame().mPlayerProperty;
+        GameControl game = NewGame();
+        PlayerProperty player = game.mPlayerProperty;
         player.mMaxMoveSpeed.Value = 20f;
         List<bool> changes = new List<bool>();
         ItemEffect magnet = player.PropMagnet;
@@ -171,8 +172,13 @@ public class GameplayTests : HostTest
         Assert.Equal(200f, magnet.MaxDistacne);
         magnet.Update(150f);
         Assert.Equal(0.25f, magnet.Process, 3);
-        magnet.Update(60f);
-        Assert.False(magnet.HasEffect);
+
+        // In the run at 20 a second the last 50 are gone after 75 frames.
+        game.IsStartGame = true;
+        player.mMoveSpeed.Value = 20f;
+        Host.Step(70);
+        Assert.True(magnet.HasEffect);
+        Assert.True(Host.StepUntil(() => !magnet.HasEffect, 10));
         magnet.Update(10f);
         Assert.Equal(new[] { true, false }, changes);
     }

@@ -59,14 +59,16 @@ public class HudTests : HostTest
         Assert.Equal(0f, page.poolSlider.value);
         Assert.Equal(1f, page.timeSlider.value);
 
-        player.mRunDistance.Value = 499f;
+        // The run moves on at 24 a second, 0.8 a frame: the label shows at 500, and at 600 the
+        // head start has run out and its slot is free again.
+        GameControl.Instance.IsStartGame = true;
+        player.mMoveSpeed.Value = 24f;
+        Host.Step(620);
         Assert.False(page.distanceLabel.gameObject.activeSelf);
-        player.mRunDistance.Value = 500f;
-        Assert.True(page.distanceLabel.gameObject.activeSelf);
+        Assert.True(Host.StepUntil(() => page.distanceLabel.gameObject.activeSelf, 10));
         Assert.Equal("500M", page.distanceLabel.text);
-
-        // The effect runs out: its slot is free again.
-        player.BeanMulti.Update(1000f);
+        Assert.True(player.BeanMulti.HasEffect);
+        Assert.True(Host.StepUntil(() => !player.BeanMulti.HasEffect, 130));
         Assert.Equal(new[] { 0, 0, 0, 0, 0 }, page.isEmptyItemPos);
         Assert.Empty(Host.Errors);
     }
