@@ -79,6 +79,7 @@ public class GamePlayPage : MonoBehaviour {
         GameControl.Instance.mPlayerProperty.mRunDistance.OnChange += OnChangeDistance;
         GameControl.Instance.mPlayerProperty.RedPocketItemCount.OnChange += OnChangeRedPocket;
         GameControl.Instance.mPlayerProperty.DragonBoatItemCount.OnChange += OnChangeDragonBoat;
+        GameControl.Instance.mPlayerProperty.Point.OnChange += OnChangeScore;
     }
 
     private void OnDisable() {
@@ -91,6 +92,7 @@ public class GamePlayPage : MonoBehaviour {
         GameControl.Instance.mPlayerProperty.mRunDistance.OnChange -= OnChangeDistance;
         GameControl.Instance.mPlayerProperty.RedPocketItemCount.OnChange -= OnChangeRedPocket;
         GameControl.Instance.mPlayerProperty.DragonBoatItemCount.OnChange -= OnChangeDragonBoat;
+        GameControl.Instance.mPlayerProperty.Point.OnChange -= OnChangeScore;
     }
 
     /// <summary>

@@ -78,8 +78,11 @@ public class HudTests : HostTest
     {
         PlayerProperty player = NewRun();
         GDM.LocalFriendData.LocalFriendDataList.Add(new FriendData { uid = "1", nickname = "Ann", topScore = 50000 });
-        GamingTaskData.InitGamingTaskData();
-        GamingTaskData.CurrentTaskIndex = 0;
+        player.Point.Value = 2999;
+        Transform ui = OpenHud(false).transform.Find("mGamingTask");
+        UILabel rest = Label(ui, "mGamingTaskUIDialog/m_kRestDistance");
+        UILabel toast = Label(ui, "mGamingPrizeDialog/mPrizeTips");
+        Assert.Equal("1", rest.text);
 
         // The 12 score rows and the one friend row whose band (45000-75000) holds Ann, by target.
         List<ConfigGamingTask> tasks = GamingTaskData.mGamingTaskDataList;
@@ -87,24 +90,19 @@ public class HudTests : HostTest
         Assert.Equal(new[] { 3000, 15000, 37000, 50000, 81000 }, tasks.Take(5).Select(t => t.ConditionValue));
         Assert.Equal("Ann", tasks[3].m_kFriendData.nickname);
 
-        NewGamingTaskUIMgr ui = new GameObject("GamingTask").AddComponent<NewGamingTaskUIMgr>();
-        UILabel rest = Label(ui, "mGamingTaskUIDialog/m_kRestDistance");
-        UILabel toast = Label(ui, "mGamingPrizeDialog/mPrizeTips");
-        player.Point.Value = 1000;
-        ui.OnStartGame();
-        Assert.Equal("2000", rest.text);
-
-        player.Point.Value = 3200;
-        ui.UpdateScore(3200);
+        // A bean picked in the run reaches the first target.
+        GameControl.Instance.IsStartGame = true;
+        new GameObject("Bean").AddComponent<RoadItem>();
+        Host.Step();
         Assert.Equal(100, PlayerItemManager.getItemNumById(11001));
         Assert.True(Host.StepUntil(() => toast.gameObject.activeInHierarchy, 30));
         Assert.Equal("3000分奖励:", toast.text);
         Assert.True(Host.StepUntil(() => !toast.gameObject.activeInHierarchy && rest.gameObject.activeInHierarchy, 150));
-        Assert.Equal("11800", rest.text);
+        Assert.Equal("12000", rest.text);
 
         // The last task is still shown and counts down its own target.
         GamingTaskData.CurrentTaskIndex = tasks.Count - 1;
-        Assert.Equal(15000000 - 3200, GamingTaskData.GetCurrentNeedDis2GetPrize);
+        Assert.Equal(15000000 - 3000, GamingTaskData.GetCurrentNeedDis2GetPrize);
         Assert.Empty(Host.Errors);
     }
 
