@@ -3,7 +3,8 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The player's items: how many of each item id, kept in GDM.GameData.ItemNums. A skin item also
-/// unlocks its skin (ItemValue). An id with no ConfigItem row is not an item and is not granted.
+/// unlocks its skin (ItemValue), a handbook item (42001) activates that many cards. An id with no
+/// ConfigItem row is not an item and is not granted.
 /// </summary>
 public class PlayerItemManager
 {
@@ -42,6 +43,10 @@ public class PlayerItemManager
 			if (data.ItemType == (int)PLAYER_ITEM_TYPE.ELF_SKIN && !GDM.GameData.UnLockedSkinId.Contains(data.ItemValue))
 			{
 				GDM.GameData.UnLockedSkinId.Add(data.ItemValue);
+			}
+			if (itemId == PokedexMgr.POKEX_ITEM_ID)
+			{
+				PokedexMgr.AddElfhandbook(num);
 			}
 			DsTrack.MyItemFlow(data.ItemType, itemId, after, num, (int)reason);
 		}

@@ -213,6 +213,13 @@ public class EventTests : ServerTest
         GDM.Reset();
         Assert.Equal(1, PokedexMgr.CountPiece(3));
         Assert.True(PokedexMgr.IsActive(2));
+
+        // A handbook won in the gain dialog is the card it shows, active after a restart.
+        GainItemDialog gain = UIMgr.Get<GainItemDialog>(UIPage.GainItemDialog);
+        gain.OpenGainItemDialog(PokedexMgr.POKEX_ITEM_ID, 1);
+        Assert.Equal("Handbook_npc_gxy", gain.mItemList[0].mPokexIcon.spriteName);
+        GDM.Reset();
+        Assert.True(PokedexMgr.IsActive(3));
         Assert.Empty(Host.Errors);
     }
 }
