@@ -4,8 +4,8 @@ using System.Collections.Generic;
 /// <summary>
 /// The gift-push settings the SDK hands over as its global config: a JSON list of Push_Gift_Struct,
 /// one per PUSH_GIFT_TYPE. A setting is on when its push_prop is above 0; a by-product setting
-/// lists, ';'-separated, the billing codes (CostID) it applies to. With no config (off Android)
-/// every setting is off.
+/// lists, ';'-separated, the billing codes (CostID) it applies to. The main-page and game-result
+/// settings go on to their push managers. With no config (off Android) every setting is off.
 /// </summary>
 public class PushGiftManager
 {
@@ -24,6 +24,14 @@ public class PushGiftManager
 		}
 	}
 
+	/// <summary>
+	/// Forgets the settings read, so the next use reads them again, as a restarted game does.
+	/// </summary>
+	internal static void Reset()
+	{
+		s_Instance = null;
+	}
+
 	private Dictionary<int, Push_Gift_Struct> m_dicConfig = new Dictionary<int, Push_Gift_Struct>();
 
 	private void Load(string config)
@@ -36,6 +44,14 @@ public class PushGiftManager
 		foreach (Push_Gift_Struct item in new JSONReader().GetArrayFromRawArrayWithType(list, typeof(Push_Gift_Struct)))
 		{
 			m_dicConfig[item.type] = item;
+			if (item.type == (int)PUSH_GIFT_TYPE.MAIN_PAGE_PUSH_GIFT)
+			{
+				MainPagePushGiftMgr.InitData(item);
+			}
+			if (item.type == (int)PUSH_GIFT_TYPE.GAME_RESULT_PUSH_GIFT)
+			{
+				GameResultPushGiftMgr.InitData(item);
+			}
 		}
 	}
 

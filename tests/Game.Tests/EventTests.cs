@@ -161,13 +161,26 @@ public class EventTests : ServerTest
         Assert.Empty(Host.Errors);
     }
 
+    /// <summary>An SDK that is up and hands over its global config.</summary>
+    class SettingsActivity : AndroidJavaObject
+    {
+        readonly string config;
+        public SettingsActivity(string config) : base("activity") { this.config = config; }
+        public override T Call<T>(string methodName, params object[] args) { return (T)(methodName == "getGameGlobalConfig" ? config : (object)true); }
+    }
+
     [Fact]
     public void PushGift_RespectsPushPropWeightsAndBoughtGifts()
     {
         GDM.GameData.mIsNewGame = false;
         GDM.GameData.BoughtGoodsId.Add(30006);
         RevivePushCharacterMgr.m_dHasPushCharacterId = 0;
-        MainPagePushGiftMgr.InitData(new Push_Gift_Struct { push_prop = 100, list = "30006_1000;30007_1;30017" });
+        // The SDK's gift-push settings, read on the first use of PushGiftManager.
+        PushGiftManager.Reset();
+        SkyNet.currentActivity = new SettingsActivity("[{\"type\":4,\"push_prop\":100,\"list\":\"30006_1000;30007_1;30017\"},"
+            + "{\"type\":3,\"push_prop\":100,\"list\":\"30006;30007\"}]");
+        _ = PushGiftManager.Instance;
+        SkyNet.currentActivity = null;
         Dictionary<int, int> picks = new Dictionary<int, int> { { 0, 0 }, { 30006, 0 }, { 30007, 0 }, { 30017, 0 } };
         for (int i = 0; i < 300; i++) picks[MainPagePushGiftMgr.GetNeedPushShopId()]++;
         Assert.Equal(0, picks[0] + picks[30006]);
@@ -177,7 +190,6 @@ public class EventTests : ServerTest
         int offered = Enumerable.Range(0, 1000).Count(i => MainPagePushGiftMgr.GetNeedPushShopId() != 0);
         Assert.InRange(offered, 220, 380);
 
-        GameResultPushGiftMgr.InitData(new Push_Gift_Struct { push_prop = 100, list = "30006;30007" });
         Assert.Equal(0, GameResultPushGiftMgr.GetNeedPushShopId(999f));
         Assert.Equal(30007, GameResultPushGiftMgr.GetNeedPushShopId(1000f));
     }
