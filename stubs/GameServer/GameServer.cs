@@ -176,9 +176,9 @@ public class GameServer
                 return 0;
             case 3:
                 if (other == null || !Uids(me, "byFriends").Contains(friendId)) return NoSuchUser;
-                Remove(myInvites, friendId);
                 if (Uids(me, "friends").Contains(friendId)) return AlreadyFriends;
                 if (myFriends.Count >= maxFriends || other["friends"].AsArray().Count >= maxFriends) return FriendsFull;
+                Remove(myInvites, friendId);
                 myFriends.Add(friendId);
                 other["friends"].AsArray().Add(uid);
                 return 0;

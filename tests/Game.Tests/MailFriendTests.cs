@@ -140,6 +140,14 @@ public class MailFriendTests : ServerTest
         ui.OnClickCheckInvited();
         InvitedItem invite = Rows<InvitedItem>(ui, "mInvitedListPanel").Single();
         Assert.Equal("Xiaoming", Text(invite, "mNickNameLabel"));
+        // A full friend list refuses the accept; the invite stays for a later one.
+        Server.State["maxFriends"] = 0;
+        invite.OnClickAddEachOther();
+        Assert.True(Host.StepUntil(() => DialogText() != null));
+        Assert.Equal("好友数量已达上限", DialogText());
+        Assert.Single(Server.State["users"]["100003"]["byFriends"].AsArray());
+        UIMgr.Get<DialogPage>(UIPage.DialogPage).OnClickYesBtn();
+        Server.State["maxFriends"] = 20;
         invite.OnClickAddEachOther();
         Assert.True(Host.StepUntil(() => Names(ui, "mFriendGrid").Contains("Xiaoming")));
         Assert.Empty(Rows<InvitedItem>(ui, "mInvitedListPanel"));
