@@ -145,6 +145,14 @@ public class EventTests : ServerTest
         Assert.Empty(Host.Errors);
     }
 
+    /// <summary>An SDK that is up and hands over its global config.</summary>
+    class SettingsActivity : AndroidJavaObject
+    {
+        readonly string config;
+        public SettingsActivity(string config) : base("activity") { this.config = config; }
+        public override T Call<T>(string methodName, params object[] args) { return (T)(methodName == "getGameGlobalConfig" ? config : (object)true); }
+    }
+
     [Fact]
     public void PushGift_RespectsPushPropWeightsAndBoughtGifts()
     {
@@ -152,7 +160,11 @@ public class EventTests : ServerTest
         GDM.GameData.BoughtGoodsId.Add(30006);
         RevivePushCharacterMgr.m_dHasPushCharacterId = 0;
         UnityEngine.Random.InitState(7); // the same draws each run
-        MainPagePushGiftMgr.InitData(new Push_Gift_Struct { push_prop = 100, list = "30006_1000;30007_1;30017" });
+        // The SDK's gift-push settings, read on the first use of PushGiftManager.
+        SkyNet.currentActivity = new SettingsActivity("[{\"type\":4,\"push_prop\":100,\"list\":\"30006_1000;30007_1;30017\"},"
+            + "{\"type\":3,\"push_prop\":100,\"list\":\"30006;30007\"}]");
+        _ = PushGiftManager.Instance;
+        SkyNet.currentActivity = null;
         Dictionary<int, int> picks = new Dictionary<int, int> { { 0, 0 }, { 30006, 0 }, { 30007, 0 }, { 30017, 0 } };
         for (int i = 0; i < 300; i++) picks[MainPagePushGiftMgr.GetNeedPushShopId()]++;
         Assert.Equal(0, picks[0] + picks[30006]);
@@ -162,7 +174,6 @@ public class EventTests : ServerTest
         int offered = Enumerable.Range(0, 1000).Count(i => MainPagePushGiftMgr.GetNeedPushShopId() != 0);
         Assert.InRange(offered, 220, 380);
 
-        GameResultPushGiftMgr.InitData(new Push_Gift_Struct { push_prop = 100, list = "30006;30007" });
         Assert.Equal(0, GameResultPushGiftMgr.GetNeedPushShopId(999f));
         Assert.Equal(30007, GameResultPushGiftMgr.GetNeedPushShopId(1000f));
     }
@@ -198,6 +209,13 @@ public class EventTests : ServerTest
         GDM.Reset();
         Assert.Equal(1, PokedexMgr.CountPiece(3));
         Assert.True(PokedexMgr.IsActive(2));
+
+        // A handbook won in the gain dialog is the card it shows, active after a restart.
+        GainItemDialog gain = UIMgr.Get<GainItemDialog>(UIPage.GainItemDialog);
+        gain.OpenGainItemDialog(PokedexMgr.POKEX_ITEM_ID, 1);
+        Assert.Equal("Handbook_npc_gxy", gain.mItemList[0].mPokexIcon.spriteName);
+        GDM.Reset();
+        Assert.True(PokedexMgr.IsActive(3));
         Assert.Empty(Host.Errors);
     }
 }

@@ -17,8 +17,10 @@ public abstract class HostTest : IDisposable
         Host.Reset();
         Host.SetPersistentDataPath(DataPath);
         GDM.Reset();
-        // The game finds its one CarouselDataMgr once and keeps it, as its Game scene loads once.
+        // What the game finds or reads once and keeps, as its Game scene loads once: the banner data
+        // and the SDK's gift-push settings.
         typeof(CarouselDataMgr).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        typeof(PushGiftManager).GetField("s_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
     }
 
     public virtual void Dispose()

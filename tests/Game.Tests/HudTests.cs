@@ -53,14 +53,16 @@ public class HudTests : HostTest
         Assert.Equal(0f, page.poolSlider.value);
         Assert.Equal(1f, page.timeSlider.value);
 
-        player.mRunDistance.Value = 499f;
+        // The run moves on at 24 a second, 0.8 a frame: the label shows at 500, and at 600 the
+        // head start has run out and its slot is free again.
+        GameControl.Instance.IsStartGame = true;
+        player.mMoveSpeed.Value = 24f;
+        Host.Step(620);
         Assert.False(page.distanceLabel.gameObject.activeSelf);
-        player.mRunDistance.Value = 500f;
-        Assert.True(page.distanceLabel.gameObject.activeSelf);
+        Assert.True(Host.StepUntil(() => page.distanceLabel.gameObject.activeSelf, 10));
         Assert.Equal("500M", page.distanceLabel.text);
-
-        // The effect runs out: its slot is free again.
-        player.BeanMulti.Update(1000f);
+        Assert.True(player.BeanMulti.HasEffect);
+        Assert.True(Host.StepUntil(() => !player.BeanMulti.HasEffect, 130));
         Assert.Equal(new[] { 0, 0, 0, 0, 0 }, page.isEmptyItemPos);
         Assert.Empty(Host.Errors);
     }
@@ -70,8 +72,11 @@ public class HudTests : HostTest
     {
         PlayerProperty player = NewRun();
         GDM.LocalFriendData.LocalFriendDataList.Add(new FriendData { uid = "1", nickname = "Ann", topScore = 50000 });
-        GamingTaskData.InitGamingTaskData();
-        GamingTaskData.CurrentTaskIndex = 0;
+        player.Point.Value = 2999;
+        Transform ui = OpenHud(false).transform.Find("mGamingTask");
+        UILabel rest = Label(ui, "mGamingTaskUIDialog/m_kRestDistance");
+        UILabel toast = Label(ui, "mGamingPrizeDialog/mPrizeTips");
+        Assert.Equal("1", rest.text);
 
         // The 12 score rows and the one friend row whose band (45000-75000) holds Ann, by target.
         List<ConfigGamingTask> tasks = GamingTaskData.mGamingTaskDataList;
@@ -79,24 +84,19 @@ public class HudTests : HostTest
         Assert.Equal(new[] { 3000, 15000, 37000, 50000, 81000 }, tasks.Take(5).Select(t => t.ConditionValue));
         Assert.Equal("Ann", tasks[3].m_kFriendData.nickname);
 
-        NewGamingTaskUIMgr ui = new GameObject("GamingTask").AddComponent<NewGamingTaskUIMgr>();
-        UILabel rest = Label(ui, "mGamingTaskUIDialog/m_kRestDistance");
-        UILabel toast = Label(ui, "mGamingPrizeDialog/mPrizeTips");
-        player.Point.Value = 1000;
-        ui.OnStartGame();
-        Assert.Equal("2000", rest.text);
-
-        player.Point.Value = 3200;
-        ui.UpdateScore(3200);
+        // A bean picked in the run reaches the first target.
+        GameControl.Instance.IsStartGame = true;
+        new GameObject("Bean").AddComponent<RoadItem>();
+        Host.Step();
         Assert.Equal(100, PlayerItemManager.getItemNumById(11001));
         Assert.True(Host.StepUntil(() => toast.gameObject.activeInHierarchy, 30));
         Assert.Equal("3000分奖励:", toast.text);
         Assert.True(Host.StepUntil(() => !toast.gameObject.activeInHierarchy && rest.gameObject.activeInHierarchy, 150));
-        Assert.Equal("11800", rest.text);
+        Assert.Equal("12000", rest.text);
 
         // The last task is still shown and counts down its own target.
         GamingTaskData.CurrentTaskIndex = tasks.Count - 1;
-        Assert.Equal(15000000 - 3200, GamingTaskData.GetCurrentNeedDis2GetPrize);
+        Assert.Equal(15000000 - 3000, GamingTaskData.GetCurrentNeedDis2GetPrize);
         Assert.Empty(Host.Errors);
     }
 
