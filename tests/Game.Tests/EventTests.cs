@@ -75,6 +75,26 @@ public class EventTests : ServerTest
         Assert.Equal(new[] { 10, 30, 60 }, stages.Select(s => s.conditionValue));
         Assert.Equal("米咔碎片", DragonBoatData.getCollectItemName());
 
+        // In a run, once the event's 500 is run, a bean of the road turns into a zongzi; picking it collects one.
+        GameControl game = new GameObject("GameControl").AddComponent<GameControl>();
+        game.IsStartGame = true;
+        game.mPlayerProperty.mMoveSpeed.Value = 30f;
+        DragonBoatData.m_dEnoughDistance = false;
+        Host.Step(500);
+        Assert.False(DragonBoatData.m_dEnoughDistance);
+        Assert.True(Host.StepUntil(() => DragonBoatData.m_dEnoughDistance, 2));
+        RoadItem bean = (UnityEngine.Object.Instantiate(Resources.Load("Prefabs/Item/Bean")) as GameObject).GetComponent<RoadItem>();
+        bean.m_bRoadRoadItem = true; // as the road's art marks its own beans
+        bean.transform.position = new Vector3(0, 0, 100);
+        Host.Step(10);
+        Assert.False(bean.gameObject.activeSelf);
+        RoadItem zongzi = UnityEngine.Object.FindObjectOfType<RoadItem>();
+        Assert.Equal(RoadItemType.ZongZi, zongzi.roadItemType);
+        zongzi.transform.position = Vector3.zero;
+        Host.Step();
+        Assert.Equal(1, stages[0].collectValue);
+        game.IsStartGame = false;
+
         for (int i = 0; i < 10; i++) DragonBoatData.CollectSpecialItem();
         Assert.Equal(DAILY_STATE.GET_PRIZE, stages[0].state);
         Assert.Equal(DAILY_STATE.HAS_NOT_OPEN, stages[1].state);
