@@ -80,6 +80,7 @@ public class EventTests : ServerTest
         game.IsStartGame = true;
         game.mPlayerProperty.mMoveSpeed.Value = 30f;
         DragonBoatData.m_dEnoughDistance = false;
+        DragonBoatData.AddiveRunDistance = 0f;
         Host.Step(500);
         Assert.False(DragonBoatData.m_dEnoughDistance);
         Assert.True(Host.StepUntil(() => DragonBoatData.m_dEnoughDistance, 2));
