@@ -53,9 +53,10 @@ public class GameplayTests : HostTest
         TrackPieceControl track = NewGame().mTrackPieceControl;
         Quaternion turn = Quaternion.identity;
         System.IO.StringWriter log = new System.IO.StringWriter();
+        System.IO.TextWriter console = System.Console.Error;
         System.Console.SetError(log);
         Assert.Equal(Vector3.zero, track.GetMoveEndPos(1f, Vector3.one, ref turn));
-        System.Console.SetError(new System.IO.StreamWriter(System.Console.OpenStandardError()) { AutoFlush = true });
+        System.Console.SetError(console);
         Assert.Contains("getMoveDir is error", log.ToString());
         Assert.Equal(0, track.transform.childCount);
         track.InitData(eEndlessState.newGuide);
