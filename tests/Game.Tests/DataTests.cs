@@ -50,6 +50,9 @@ public class DataTests : HostTest
         Assert.True(GDM.GameData.mIsNewGame);
         Assert.Empty(GDM.DailyQuestSaveData.m_curQuestList);
         Assert.Equal(new[] { 1 }, GDM.PokedexData.Unlocks.Keys);
+        GDM.SaveAll();
+        GDM.Reset();
+        Assert.Empty(GDM.GameData.ItemNums);
 
         GDM.GameData.mIsNewGame = false;
         GDM.GameData.NextDayTimeStamp = 1700000000;

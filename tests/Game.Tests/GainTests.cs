@@ -5,7 +5,7 @@ using Xunit;
 public class GainTests : HostTest
 {
     [Fact]
-    public void GainDialog_GrantsNowOrOnClose()
+    public void GainDialog_GrantsNowOrOnClose_AndAPetClosesItAtOnce()
     {
         GainItemDialog dialog = UIMgr.Get<GainItemDialog>(UIPage.GainItemDialog);
         int closed = 0;
@@ -26,6 +26,13 @@ public class GainTests : HostTest
         GDM.Reset();
         Assert.Equal(2, PlayerItemManager.getItemNumById(41002));
         Assert.Equal(500, PlayerItemManager.getItemNumById(11001));
+
+        // A pet closes the dialog at once; with a mystery card the grant runs the callback, once.
+        dialog.OpenGainItemDialog(38001, 1, FlowReason.EmailReceive, false, () => closed++);
+        Assert.False(dialog.gameObject.activeSelf);
+        dialog.OpenGainItemDialog(35001, 1, FlowReason.EmailReceive, false, () => closed++);
+        dialog.OnEscape();
+        Assert.Equal(3, closed);
         Assert.Empty(Host.Errors);
     }
 }

@@ -9,6 +9,7 @@ public class ItemTests : HostTest
     public void MinusItem_ShortOfItems_SpendsNothing()
     {
         PlayerItemManager.AddItem(12001, 10, FlowReason.UnKnow);
+        GDM.SaveGameData();
         List<bool> answers = new List<bool>();
 
         PlayerItemManager.MinusItem(12001, 11, true, false, FlowReason.UnKnow, answers.Add);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Text.Json.Nodes;
 using UnityEngine;
@@ -24,5 +25,15 @@ public class NetworkTests : HostTest
         JsonNode expected = JsonNode.Parse("{\"id\":0,\"name\":null,\"ids\":null,\"names\":null,\"bbb\":[{\"id2\":0,\"name2\":null,\"ids2\":null,\"names2\":null}]}");
         Assert.True(JsonNode.DeepEquals(expected, JsonNode.Parse(log.ToString())), log.ToString());
         Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void Json_KeepsEscapedText_AndRefusesTrailingText()
+    {
+        string text = "a\"b\\c\nd\u0001";
+        Hashtable mail = (Hashtable)MiniJSON2.jsonDecode(MiniJSON2.jsonEncode(new Hashtable { { "content", text } }));
+        Assert.Equal(text, mail["content"]);
+        Assert.Equal("\u65b0", MiniJSON2.jsonDecode("\"\\u65b0\""));
+        Assert.Null(MiniJSON2.jsonDecode("{} x"));
     }
 }

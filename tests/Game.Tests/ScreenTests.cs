@@ -31,7 +31,7 @@ public class ScreenTests : HostTest
     }
 
     [Fact]
-    public void Dialog_YesNoEscape_AnswerTrueFalseFalse()
+    public void Dialog_YesNoEscape_AnswerTrueFalseFalse_EscapeOnOkAnswersTrue()
     {
         DialogPage dialog = UIMgr.Get<DialogPage>(UIPage.DialogPage);
         List<bool> answers = new List<bool>();
@@ -44,8 +44,11 @@ public class ScreenTests : HostTest
         dialog.OnClickNoBtn();
         dialog.OpenYesNo("Buy it?", "Shop", "Yes", "No", answers.Add);
         dialog.OnEscape();
+        dialog.OpenOK("Done", "Shop", "OK", answers.Add, DialogMood.Happy);
+        Assert.True(dialog.moods[1].activeSelf && !dialog.moods[0].activeSelf);
+        dialog.OnEscape();
 
-        Assert.Equal(new[] { true, false, false }, answers);
+        Assert.Equal(new[] { true, false, false, true }, answers);
         Assert.False(dialog.gameObject.activeSelf);
     }
 
@@ -62,6 +65,7 @@ public class ScreenTests : HostTest
         Assert.False(panel.gameObject.activeSelf);
         panel.OpenWithCallBack(answers.Add);
         panel.OnClickGo();
+        Assert.False(panel.gameObject.activeSelf);
 
         Assert.Equal(new[] { false, true }, answers);
     }
@@ -77,6 +81,10 @@ public class ScreenTests : HostTest
 
         Assert.Equal(new[] { 31 }, clicked);
         Assert.Equal("8折", Label(bar, "mDiscountLabel").text);
+        bar.OpenMe(32, "WeChat", 100, true);
+        bar.OnClick();
+        Assert.Equal(new[] { 31 }, clicked);
+        Assert.False(bar.transform.Find("mDiscountObj").gameObject.activeSelf);
         bar.CloseMe();
         Assert.False(bar.gameObject.activeSelf);
     }

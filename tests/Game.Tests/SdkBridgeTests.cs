@@ -95,6 +95,7 @@ public class SdkBridgeTests : HostTest
         Assert.Empty(activity.Calls);
 
         DsTrack.MyMoneyFlow(95, -5, FlowReason.ShopBuy, 1);
-        Assert.Equal(new[] { "TrackMoneyFlow:29,1,1,95,5,0,0" }, activity.Calls);
+        DsTrack.MyItemFlow(1, 11001, 7, -2, 0);
+        Assert.Equal(new[] { "TrackMoneyFlow:29,1,1,95,5,0,0", "TrackItemFlow:1,11001,7,2,0,0,1" }, activity.Calls);
     }
 }
