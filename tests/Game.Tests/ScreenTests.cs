@@ -20,7 +20,10 @@ public class ScreenTests : HostTest
         Assert.True(Host.StepUntil(() => num.text == "X50", 60));
         Assert.Equal("1", left.text);
         box.OnClickAnyWhere();
-        Assert.True(Host.StepUntil(() => num.text == "X2000", 60));
+        Assert.True(Host.StepUntil(() => num.text.Length > 1 && num.text != "X2000", 60));
+        box.OnClickAnyWhere();
+        Host.Step();
+        Assert.Equal("X2000", num.text);
         Assert.Equal("0", left.text);
         Assert.Equal(0, closed);
 
