@@ -36,11 +36,17 @@ public class BossCameraTests : HostTest
             minX = Mathf.Min(minX, warn.transform.position.x);
             maxX = Mathf.Max(maxX, warn.transform.position.x);
         }
-        Assert.True(minX < -2f && maxX > 2f);
+        Assert.True(minX < -2f && maxX > 2f && minX > -2.7f && maxX < 2.7f);
         Assert.True(Host.StepUntil(() => warned, 120));
         Vector3 landed = warn.transform.position;
         Assert.Equal(2.6f, landed.x, 3);
         Assert.True(landed.z > 0f && landed.z < 2.5f);
+
+        // Following the player for 1s, the marker fires once, 0.3s before the end.
+        int fired = 0;
+        warn.InitFollowerPlayer(1f, boss.mBossBehaviour.mBossFireTrans, 20001, () => fired++, 0.3f);
+        Host.Step(40);
+        Assert.Equal(1, fired);
         warn.Clear();
         Assert.True(Pooled(warn));
 

@@ -11,21 +11,22 @@ public class GameplayTests : HostTest
     }
 
     /// <summary>
-    /// A road as the editor bakes it: art whose path_default runs 10 along z, its last point turned
-    /// by turnY; a "left" marker makes it a revive road. Registered where RoadPackage loads it.
+    /// A road as the editor bakes it: art whose path_default runs 10 along z in points - 1 equal
+    /// steps, its last point turned by turnY; a "left" marker makes it a revive road. Registered
+    /// where RoadPackage loads it.
     /// </summary>
-    static GameObject Road(string name, float turnY, bool revive)
+    static GameObject Road(string name, float turnY, bool revive, int points = 2)
     {
         GameObject art = Host.CreatePrefab(name + "_prefab");
         Transform path = new GameObject("path_default").transform;
         path.parent = art.transform;
-        for (int i = 0; i < 2; i++)
+        for (int i = 0; i < points; i++)
         {
             Transform p = new GameObject("p" + i).transform;
             p.parent = path;
-            p.localPosition = new Vector3(0, 0, 10 * i);
+            p.localPosition = new Vector3(0, 0, 10f * i / (points - 1));
         }
-        path.GetChild(1).localRotation = Quaternion.Euler(0, turnY, 0);
+        path.GetChild(points - 1).localRotation = Quaternion.Euler(0, turnY, 0);
         if (revive)
         {
             new GameObject("left").transform.parent = art.transform;
@@ -49,7 +50,7 @@ public class GameplayTests : HostTest
     {
         // The guide track: start000, then xinshou_new for ever. start000 turns right at its end.
         Road("start000", 90f, false);
-        Road("xinshou_new", 0f, true);
+        Road("xinshou_new", 0f, true, points: 3);
         TrackPieceControl track = NewGame().mTrackPieceControl;
         Quaternion turn = Quaternion.identity;
         System.IO.StringWriter log = new System.IO.StringWriter();
@@ -98,7 +99,7 @@ public class GameplayTests : HostTest
         Assert.Same(t3.mNextTrackPiece, found);
         Near(new Vector3(30, 0, 10), revivePos);
         Assert.Equal(eTrack_X_State.Left, lane);
-        Near(new Vector3(10, 0, 0), forward);
+        Near(new Vector3(5, 0, 0), forward);
         Assert.Equal(10f, reviveDistance, 3);
 
         // That step recycled T1; the next piece reuses it.
@@ -167,6 +168,8 @@ public class GameplayTests : HostTest
         List<bool> changes = new List<bool>();
         ItemEffect magnet = player.PropMagnet;
         magnet.OnChange += changes.Add;
+        int tips = 0;
+        magnet.OnTipCallBack += () => tips++;
 
         // 41001 lasts 10 s, at top speed 200.
         magnet.SetExpireTime(41001);
@@ -175,12 +178,16 @@ public class GameplayTests : HostTest
         magnet.Update(150f);
         Assert.Equal(0.25f, magnet.Process, 3);
 
-        // In the run at 20 a second the last 50 are gone after 75 frames.
+        // In the run at 20 a second the last 50 are gone after 75 frames, the shield's as well; the
+        // end is signalled once.
+        player.Shield.SetLastDistance(41002, 50f);
         game.IsStartGame = true;
         player.mMoveSpeed.Value = 20f;
         Host.Step(70);
         Assert.True(magnet.HasEffect);
         Assert.True(Host.StepUntil(() => !magnet.HasEffect, 10));
+        Assert.False(player.Shield.HasEffect);
+        Assert.Equal(1, tips);
         magnet.Update(10f);
         Assert.Equal(new[] { true, false }, changes);
     }

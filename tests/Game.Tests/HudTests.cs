@@ -52,12 +52,15 @@ public class HudTests : HostTest
         Assert.Equal("X2", page.pointRatioLabel.text);
         Assert.Equal(0f, page.poolSlider.value);
         Assert.Equal(1f, page.timeSlider.value);
+        player.AddBean(5);
+        Assert.Equal("120", page.pointLabel.text);
 
-        // The run moves on at 24 a second, 0.8 a frame: the label shows at 500, and at 600 the
-        // head start has run out and its slot is free again.
+        // The run moves on at 24 a second, 0.8 a frame: the ratio falls back after 10 s, the label
+        // shows at 500, and at 600 the head start has run out and its slot is free again.
         GameControl.Instance.IsStartGame = true;
         player.mMoveSpeed.Value = 24f;
         Host.Step(620);
+        Assert.Equal("X1", page.pointRatioLabel.text);
         Assert.False(page.distanceLabel.gameObject.activeSelf);
         Assert.True(Host.StepUntil(() => page.distanceLabel.gameObject.activeSelf, 10));
         Assert.Equal("500M", page.distanceLabel.text);
@@ -140,6 +143,8 @@ public class HudTests : HostTest
         InGamePropItem shield = grid.GetChild(1).GetComponent<InGamePropItem>();
         InGamePropItem points = grid.GetChild(2).GetComponent<InGamePropItem>();
 
+        // A second click while the magnet runs is ignored: no diamonds go on another.
+        magnet.OnClickItem();
         magnet.OnClickItem();
         Assert.Equal(0, PlayerItemManager.getItemNumById(41001));
         Assert.Equal(10, PlayerItemManager.getItemNumById(12001));

@@ -23,6 +23,8 @@ public class PickupTests : HostTest
         RoadItem diamond = Item(RoadItemType.Diamond, 12001, 10f);
         RoadItem magnet = Item(RoadItemType.Magnet, 41001, 15f);
         RoadItem far = Item(RoadItemType.Bean, 11001, 27f);
+        RoadItem gem = Item(RoadItemType.Diamond, 12001, 20f);
+        RoadItem beyond = Item(RoadItemType.Bean, 11001, 40f);
         Host.Step();
         Assert.True(bean.gameObject.activeSelf && diamond.gameObject.activeSelf && magnet.gameObject.activeSelf);
 
@@ -42,9 +44,12 @@ public class PickupTests : HostTest
         Assert.True(player.Magnet.HasEffect);
         Assert.Equal(101, player.Point.Value);
 
-        // 12 ahead, within the magnet's reach: the bean flies in and is picked.
+        // 12 ahead, within the magnet's reach: the bean flies in and is picked. A diamond 5 ahead is
+        // not pulled, nor a bean 25 ahead.
         Assert.True(Host.StepUntil(() => !far.gameObject.activeSelf, 30));
         Assert.Equal(102, player.Point.Value);
+        Assert.Equal(new Vector3(0, 0, 20), gem.transform.position);
+        Assert.Equal(new Vector3(0, 0, 40), beyond.transform.position);
         Assert.Empty(Host.Errors);
     }
 
