@@ -57,6 +57,7 @@ public class EventTests : ServerTest
         ui.OnClickRefresh();
         Assert.Equal("0", Find<UILabel>(ui, "mDailyQuestRefreshNum").text);
         Assert.Equal(0, Num(12001));
+        GDM.Reset();
         GDM.GameData.ItemNums[12001] = 10;
         List<bool> answers = new List<bool>();
         DailyQuestData.Instance.RefreshQuest(answers.Add);
@@ -96,7 +97,7 @@ public class EventTests : ServerTest
         Assert.Equal(1, stages[0].collectValue);
         game.IsStartGame = false;
 
-        for (int i = 0; i < 10; i++) DragonBoatData.CollectSpecialItem();
+        for (int i = 0; i < 9; i++) DragonBoatData.CollectSpecialItem();
         Assert.Equal(DAILY_STATE.GET_PRIZE, stages[0].state);
         Assert.Equal(DAILY_STATE.HAS_NOT_OPEN, stages[1].state);
 
@@ -114,6 +115,9 @@ public class EventTests : ServerTest
         Assert.Equal(DAILY_STATE.HAS_NOT_FINISH, stages[1].state);
         panel.Close();
         Assert.False(panel.gameObject.activeSelf || model.isPlaying);
+        DragonBoatData.CollectSpecialItem();
+        DragonBoatData.m_iStartTimeStamp = ServerTime.Instance.CurrentTimeStamp + 60;
+        Assert.False(DragonBoatData.IsActivitying);
 
         // Progress is kept: a restarted game loads the config again and finds the stages where they were.
         GDM.Reset();
@@ -121,6 +125,7 @@ public class EventTests : ServerTest
         new GameObject("PreLoadData").AddComponent<DragonBoatServerMgr>().LoadData();
         Assert.True(Host.StepUntil(() => DragonBoatData.m_arrTaskInfo != null));
         Assert.Equal(DAILY_STATE.HAS_GOOTED_PRIZE, DragonBoatData.m_arrTaskInfo[0].state);
+        Assert.Equal(1, DragonBoatData.m_arrTaskInfo[1].collectValue);
 
         // With the skin owned the button sells the elf instead, and hides once it is bought.
         PlayerItemManager.AddItem(37010, 1, FlowReason.DragonBoat);
@@ -139,15 +144,16 @@ public class EventTests : ServerTest
     {
         long later = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 3600;
         Server.State["circleNotice"] = JsonNode.Parse("[" +
-            "{\"displayid\":3,\"goodsid\":30017,\"goodsname\":\"a\",\"displaystarttime\":1527811200,\"displaylasttime\":0,\"carouselpausetime\":1}," +
+            "{\"displayid\":4,\"goodsid\":30017,\"goodsname\":\"a\",\"displaystarttime\":1527811200,\"displaylasttime\":0,\"carouselpausetime\":1}," +
             "{\"displayid\":1,\"goodsid\":30007,\"goodsname\":\"b\",\"displaystarttime\":1527811200,\"displaylasttime\":0,\"carouselpausetime\":1}," +
             "{\"displayid\":2,\"goodsid\":30006,\"goodsname\":\"c\",\"displaystarttime\":1527811200,\"displaylasttime\":0,\"carouselpausetime\":1}," +
+            "{\"displayid\":3,\"goodsid\":30008,\"goodsname\":\"e\",\"displaystarttime\":1527811200,\"displaylasttime\":3600,\"carouselpausetime\":1}," +
             "{\"displayid\":0,\"goodsid\":30021,\"goodsname\":\"d\",\"displaystarttime\":" + later + ",\"displaylasttime\":0,\"carouselpausetime\":1}]");
         GDM.GameData.BoughtGoodsId.Add(30007);
         CarouselDataMgr data = new GameObject("PreLoadData").AddComponent<CarouselDataMgr>();
         data.LoadData();
         Assert.True(Host.StepUntil(() => data.m_CarouselDataList != null));
-        Assert.Equal(4, data.m_CarouselDataList.Count);
+        Assert.Equal(5, data.m_CarouselDataList.Count);
 
         new GameObject("SkyNetSDK").AddComponent<SkyNetSDKController>();
         MainPage main = UIMgr.Get<MainPage>(UIPage.MainPage);
@@ -183,8 +189,8 @@ public class EventTests : ServerTest
         UnityEngine.Random.InitState(7); // the same draws each run
         // The SDK's gift-push settings, read on the first use of PushGiftManager.
         SkyNet.currentActivity = new SettingsActivity("[{\"type\":4,\"push_prop\":100,\"list\":\"30006_1000;30007_1;30017\"},"
-            + "{\"type\":3,\"push_prop\":100,\"list\":\"30006;30007\"}]");
-        _ = PushGiftManager.Instance;
+            + "{\"type\":3,\"push_prop\":100,\"list\":\"30006;30007\"},{\"type\":9,\"push_prop\":0,\"list\":\"\"}]");
+        Assert.False(PushGiftManager.Instance.Show_WeChatInvite);
         SkyNet.currentActivity = null;
         Dictionary<int, int> picks = new Dictionary<int, int> { { 0, 0 }, { 30006, 0 }, { 30007, 0 }, { 30017, 0 } };
         for (int i = 0; i < 300; i++) picks[MainPagePushGiftMgr.GetNeedPushShopId()]++;
@@ -197,14 +203,19 @@ public class EventTests : ServerTest
 
         Assert.Equal(0, GameResultPushGiftMgr.GetNeedPushShopId(999f));
         Assert.Equal(30007, GameResultPushGiftMgr.GetNeedPushShopId(1000f));
+        GameResultPushGiftMgr.InitData(new Push_Gift_Struct { push_prop = 29, list = "30017" });
+        Assert.InRange(Enumerable.Range(0, 1000).Count(i => GameResultPushGiftMgr.GetNeedPushShopId(1000f) != 0), 220, 380);
     }
 
     [Fact]
     public void CardAlbum_PiecesActivateAndUnlock_FillCosts200_MysteryCard()
     {
         Assert.True(PokedexMgr.IsLock(2));
+        PokedexMgr.Active(1);
+        Assert.False(PokedexMgr.IsActive(1));
         for (int i = 1; i <= 3; i++) PokedexMgr.AddPiece(1, i.ToString());
         PokedexMgr.Active(1);
+        GDM.Reset();
         Assert.True(PokedexMgr.IsActive(1) && !PokedexMgr.IsLock(2));
         Assert.Equal(200, PokedexMgr.Live());
 

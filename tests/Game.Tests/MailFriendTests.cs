@@ -31,6 +31,7 @@ public class MailFriendTests : ServerTest
         GDM.GameData.NextDayTimeStamp = 1;
         GDM.LocalFriendData.TodayNotifiedUids.Add("100002");
         Assert.Equal(3, MailCount());
+        GDM.Reset();
         uint now = (uint)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds(), next = GDM.GameData.NextDayTimeStamp;
         Assert.True(next > now && next <= now + 86400 && Utils.GetTime(next.ToString()).TimeOfDay == System.TimeSpan.Zero);
         Assert.Empty(GDM.LocalFriendData.TodayNotifiedUids);
@@ -82,6 +83,13 @@ public class MailFriendTests : ServerTest
         dialog.OnClickSureBtn();
         Assert.True(Host.StepUntil(() => DialogText() != null));
         Assert.Equal("CDKey已被使用！", DialogText());
+        UIMgr.Get<DialogPage>(UIPage.DialogPage).OnClickYesBtn();
+
+        dialog.OpenCDKeyPanel();
+        input.value = "SPRING2017";
+        dialog.OnClickSureBtn();
+        Assert.True(Host.StepUntil(() => DialogText() != null));
+        Assert.Equal("CDKey已过期！", DialogText());
         UIMgr.Get<DialogPage>(UIPage.DialogPage).OnClickYesBtn();
 
         dialog.OpenCDKeyPanel();
@@ -160,6 +168,7 @@ public class MailFriendTests : ServerTest
         lanlan.OnClickDelete();
         Assert.True(Host.StepUntil(() => Names(ui, "mFriendGrid").Length == 1));
         Assert.Empty(Server.State["users"]["100002"]["friends"].AsArray());
+        GDM.Reset();
         Assert.Equal(new[] { "Dabao" }, GDM.LocalFriendData.LocalFriendDataList.Select(f => f.nickname));
         Assert.Empty(Host.Errors);
     }
