@@ -200,7 +200,7 @@ public class MailFriendTests : ServerTest
         Assert.True(Host.StepUntil(() => back));
         Assert.Equal(2, FriendDataManager.Instance.MyRankData.rank);
         FriendSysNetwork.Instance.UploadFriendReward(1200);
-        Assert.True(Host.StepUntil(() => Server.State["users"]["100001"]["awards"] != null));
+        Assert.True(Host.StepUntil(() => Server.State["users"]["100001"]["awards"]?["11001"] != null));
         Assert.Equal(20, (int)Server.State["users"]["100001"]["awards"]["11001"]);
         Assert.Empty(Host.Errors);
     }
