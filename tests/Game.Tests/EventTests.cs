@@ -21,7 +21,7 @@ public class EventTests : ServerTest
     [Fact]
     public void DailyQuests_NewDayGenerates_FinishClaimAndRefresh()
     {
-        GDM.DailyQuestSaveData.m_uiGetQuestTimeStamp = Utils.ConvertDateTimeInt(DateTime.Now.AddDays(-2));
+        GDM.DailyQuestSaveData.m_uiGetQuestTimeStamp = Utils.ConvertDateTimeInt(DateTime.Now.AddDays(-1));
         GDM.DailyQuestSaveData.m_uiCurrentRefreshNum = 3;
         new DailyQuestData();
         List<DailyQuestItemSaveData> quests = GDM.DailyQuestSaveData.m_curQuestList;
