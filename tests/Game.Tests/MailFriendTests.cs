@@ -63,7 +63,7 @@ public class MailFriendTests : ServerTest
     }
 
     [Fact]
-    public void CDKey_GrantsItsItemsOnce_UsedAndUnknownKeysSaySo()
+    public void CDKey_GrantsItsItemsOnce_UsedExpiredAndUnknownKeysSaySo()
     {
         CDKeyDialog dialog = new GameObject("CDKeyDialog").AddComponent<CDKeyDialog>();
         UIInput input = Child<UIInput>(dialog, "mInputBox");
@@ -78,25 +78,16 @@ public class MailFriendTests : ServerTest
         Assert.Equal(10, PlayerItemManager.getItemNumById(12001));
         gain.OnClickCloseBtn();
 
-        dialog.OpenCDKeyPanel();
-        input.value = "RUNNER2018";
-        dialog.OnClickSureBtn();
-        Assert.True(Host.StepUntil(() => DialogText() != null));
-        Assert.Equal("CDKey已被使用！", DialogText());
-        UIMgr.Get<DialogPage>(UIPage.DialogPage).OnClickYesBtn();
-
-        dialog.OpenCDKeyPanel();
-        input.value = "SPRING2017";
-        dialog.OnClickSureBtn();
-        Assert.True(Host.StepUntil(() => DialogText() != null));
-        Assert.Equal("CDKey已过期！", DialogText());
-        UIMgr.Get<DialogPage>(UIPage.DialogPage).OnClickYesBtn();
-
-        dialog.OpenCDKeyPanel();
-        input.value = "NOSUCHKEY";
-        dialog.OnClickSureBtn();
-        Assert.True(Host.StepUntil(() => DialogText() != null));
-        Assert.Equal("CDKey不存在！", DialogText());
+        // Refused keys (the same key again, an expired one, an unknown one) each say why.
+        foreach (string[] refused in new[] { new[] { "RUNNER2018", "CDKey已被使用！" }, new[] { "SPRING2017", "CDKey已过期！" }, new[] { "NOSUCHKEY", "CDKey不存在！" } })
+        {
+            dialog.OpenCDKeyPanel();
+            input.value = refused[0];
+            dialog.OnClickSureBtn();
+            Assert.True(Host.StepUntil(() => DialogText() != null));
+            Assert.Equal(refused[1], DialogText());
+            UIMgr.Get<DialogPage>(UIPage.DialogPage).OnClickYesBtn();
+        }
         Assert.False(gain.gameObject.activeSelf);
         Assert.Equal(1000, PlayerItemManager.getItemNumById(11001));
         Assert.Empty(Host.Errors);
