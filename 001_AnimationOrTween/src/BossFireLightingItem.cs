@@ -195,7 +195,7 @@ public class BossFireLightingItem : BossPoolItem
                 desPos = m_kLinkWarnItem.position;
             }
 
-            m_cacheTrans.position = m_kLinkWarnItem.position;
+            m_cacheTrans.position = desPos;
 
             mBossAttackBullet.transform.position = kFireTrans.position;
             mBossAttackBullet.SetPosition(0, kFireTrans.position);

@@ -176,7 +176,7 @@ public class BossFireMissileItem : BossPoolItem
             // The end point is re-read every frame, so the missile homes on a moving marker. Its
             // start stays where the fire point was at launch. For example, with dLastTime 1 and
             // 0.25s elapsed, it sits a quarter of the way along.
-            m_vctEndPos = m_kLinkWarnItem.position;
+            if (m_kLinkWarnItem != null) m_vctEndPos = m_kLinkWarnItem.position;
             float dRatio = (Time.time - startTime) / dLastTime;
             transform.position = Vector3.Lerp(m_vctStartPos, m_vctEndPos, dRatio);
             yield return 0;

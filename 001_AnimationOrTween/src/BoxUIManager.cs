@@ -250,6 +250,9 @@ public class BoxUIManager : BaseUI {
 	/// <returns>The prize to center.</returns>
 	private IEnumerator FlyPrizeToCenter(int endNum) {
 		NGUITools.SetActive(this.mPrizeIcon.gameObject,false);
+		// The fly stage counts from here, its 0.3 s wait included, so an early click skips the fly
+		// and does not move on to the next prize.
+		this.m_bTweeningFlyIcon = true;
 		float dStartTime = RealTime.time;
 		while(RealTime.time - dStartTime <= 0.3f)
 		{
@@ -264,7 +267,6 @@ public class BoxUIManager : BaseUI {
 		Vector3 endScale = Vector3.one;
 
 		dStartTime = RealTime.time;
-		this.m_bTweeningFlyIcon = true;
 		// A skip ends the tween, and the end values are then snapped below.
 		while(RealTime.time - dStartTime < m_dFlyPrizeTime && !m_bShouldSkipFlyIcon) {
 			float dRatio = (RealTime.time - dStartTime)/m_dFlyPrizeTime;

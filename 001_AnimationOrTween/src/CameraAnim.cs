@@ -56,7 +56,7 @@ public class CameraAnim : MonoBehaviour
 		mReverseLookPos = mBasisRoot.InverseTransformPoint(currentLooPos);
 		StopAllCoroutines ();
 		StartCoroutine (PlayQueue (dTimeCoefficient));
-		StartCoroutine (LerpRoationLookAt ());
+		StartCoroutine (LerpRoationLookAt (false, dTimeCoefficient));
 	}
 	
 	// 倒放动画，时间系数，来调节不同设备的差异。
@@ -131,7 +131,7 @@ public class CameraAnim : MonoBehaviour
 
 		while (true)
 		{
-			float rate = runTime / totleTime;
+			float rate = totleTime > 0 ? runTime / totleTime : 1;
 			rate = Mathf.Clamp(rate, 0,1);
 
 			// LookPos是相对坐标的插值
@@ -196,6 +196,7 @@ public class CameraAnim : MonoBehaviour
 					if(endCallBack != null) 
 					{
 						endCallBack(); 
+						endCallBack = null;
 					}
 				}
 			}

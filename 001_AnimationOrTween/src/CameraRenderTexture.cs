@@ -71,6 +71,12 @@ public class CameraRenderTexture : MonoBehaviour {
         this.enabled = false;
     }
 
+    void OnDestroy() {
+        if (curMaterial != null) {
+            Object.DestroyImmediate(curMaterial);
+        }
+    }
+
     void Update() {
         // Keeps the shader amount within 0 to 1 whatever the inspector or tween writes.
         grayScaleAmount = Mathf.Clamp(grayScaleAmount, 0f, 1f);

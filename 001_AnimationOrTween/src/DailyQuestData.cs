@@ -99,9 +99,9 @@ public class DailyQuestData
                     }
                 }
                 // activeRefresh keeps types below Single_Login, so a reroll never gives
-                // that auto-completed type.
-                List<int> newList = GenerateTypeList(typeList.Count, true);
+                // that auto-completed type, nor the type of a quest kept in fixList.
                 GDM.DailyQuestSaveData.m_curQuestList = fixList;
+                List<int> newList = GenerateTypeList(typeList.Count, true);
                 generateDailyQuestItemData(newList, typeList);
                 GDM.DailyQuestSaveData.m_uiCurrentRefreshNum++;
                 GDM.SaveDailyQuestData();
@@ -160,7 +160,7 @@ public class DailyQuestData
 				}
 				questSave.hasGotPrize = true;
 				var config = this.GetConfigTaskById(questId);
-				UIMgr.Get<GainItemDialog>(UIPage.GainItemDialog).OpenGainItemDialog(config.TaskRewardId,config.TaskRewardNum,(FlowReason)DAILY_REFRESH_PRICE, false, null);
+				UIMgr.Get<GainItemDialog>(UIPage.GainItemDialog).OpenGainItemDialog(config.TaskRewardId,config.TaskRewardNum,FlowReason.FinishTask, false, null);
 
 				GDM.SaveDailyQuestData();
 				GDM.SaveGameData();
@@ -218,13 +218,13 @@ public class DailyQuestData
 
 	// value for DAILY_QUEST_TYPE
 	private List<int> GenerateTypeList(int count,bool activeRefresh){
-		// Draws without repetition from 1 to max − 1, skipping 5 and 6. The count must not exceed
-		// that pool.
+		// Draws without repetition from 1 to max − 1, skipping 5 and 6, and on a refresh the types
+		// of the quests kept in the current list. The count must not exceed that pool.
 		var min = 1;
 		var max = activeRefresh ? (int)DAILY_QUEST_TYPE.Single_Login : (int)DAILY_QUEST_TYPE.Max;
 		var selectList = new List<int>();
 		for(int i=min;i<max;i++){
-			if(i != 6 && i != 5){
+			if(i != 6 && i != 5 && !(activeRefresh && GDM.DailyQuestSaveData.m_curQuestList.Exists(q => q.questType == i))){
 				selectList.Add(i);
 			}
 		}

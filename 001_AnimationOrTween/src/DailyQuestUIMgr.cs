@@ -48,16 +48,16 @@ public class DailyQuestUIMgr : MonoBehaviour {
         questItemData.Sort(( newItemData, oldItemData )
             =>
         {
-            // Claimed quests go after unclaimed ones. Among unclaimed quests, higher progress
+            // Claimed quests go after unclaimed ones. Among quests alike in that, higher progress
             // comes first, and quests with equal progress are ordered by ascending quest id.
-            if (newItemData.hasGotPrize)
+            if (newItemData.hasGotPrize && !oldItemData.hasGotPrize)
                 return 1;
-            else if (oldItemData.hasGotPrize)
+            else if (oldItemData.hasGotPrize && !newItemData.hasGotPrize)
                 return -1;
 
             if (oldItemData.currentProgress == newItemData.currentProgress)
             {
-                return oldItemData.questId - newItemData.questId;
+                return newItemData.questId - oldItemData.questId;
             }
             else
             {

@@ -74,9 +74,9 @@ public class DialogPage : BaseUI
 		var moodAnim = moods[(int)mood].GetComponent<Animation>();
 		var moodAnimState = moodAnim[GetAnimName(mood)];
 		// The mood animation's speed is divided by Time.timeScale so it plays at normal speed
-		// while the game is slowed or paused. At a timeScale of 0.5 the speed becomes 2.
+		// while the game is slowed. At a timeScale of 0.5 the speed becomes 2; paused, it stays 1.
 		if(moodAnimState != null)
-			moodAnimState.speed = 1f / Time.timeScale;
+			moodAnimState.speed = Time.timeScale > 0 ? 1f / Time.timeScale : 1f;
 
 		this.mOnClickDelegate = callback;
 	}

@@ -215,7 +215,8 @@ public class FriendSysNetwork
     {
         if (ht != null)
         {
-
+            int errorCode = int.Parse(ht["error_code"].ToString());
+            ErrorCodeTip(errorCode);
         }
 
         if (mDeleteCallBack != null)
@@ -255,6 +256,7 @@ public class FriendSysNetwork
         if (ht != null)
         {
             int errorCode = int.Parse(ht["error_code"].ToString());
+            ErrorCodeTip(errorCode);
         }
 
         if (mIgnoreCallBack != null)

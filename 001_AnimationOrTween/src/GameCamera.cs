@@ -217,7 +217,7 @@ public class GameCamera : MonoBehaviour
         float startZ = transform.localEulerAngles.z;
         StartCoroutine(pTween.To(duraion, (v) =>
         {
-            zAngle = Mathf.Lerp(startZ, endAngle, v);
+            zAngle = Mathf.LerpAngle(startZ, endAngle, v);
             // Without isEnd, the roll stays active and keeps holding endAngle.
             if (v >= 1f && isEnd)
             {

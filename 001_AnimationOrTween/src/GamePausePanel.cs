@@ -36,8 +36,11 @@ public class GamePausePanel : BaseUI
             GenerateShowList();
 
             // Random.Range with int arguments excludes the upper bound, so any list element can be
-            // picked; an empty list would throw.
-            m_kPausePackage.Open(m_arrShowList[Random.Range(0, m_arrShowList.Count)], Show);
+            // picked; with nothing left to offer the offer is hidden.
+            if (m_arrShowList.Count > 0)
+                m_kPausePackage.Open(m_arrShowList[Random.Range(0, m_arrShowList.Count)], Show);
+            else
+                m_kPausePackage.gameObject.SetActive(false);
 		}
 	}
 	

@@ -247,15 +247,22 @@ public class GamePlayPage : MonoBehaviour {
     }
 
     /// <summary>
+    /// The integer distance of the last change, so a 500 multiple that lasts several frames shows
+    /// its label once.
+    /// </summary>
+    int mLastDistance;
+
+    /// <summary>
     /// The label fires only on exact 500 multiples of the integer distance, e.g. 500 and 1000, and
     /// never at 0.
     /// </summary>
     private void OnChangeDistance(float newValue)
     {
         int dis = (int)newValue;
-        if (dis > 0 && dis%500==0) {
+        if (dis > 0 && dis%500==0 && dis != mLastDistance) {
             ShowDistanceLabel(dis);
         }
+        mLastDistance = dis;
         // Once 81 or more is reached the boost offer is withdrawn; Close is a no-op after the
         // first time.
         if(dis>=81)

@@ -31,10 +31,10 @@ public class GameResultPushGiftMgr
 			}  
 			else if(dRunMeters>=1000)
 			{ 			
-				// Range gives 0-99; a value of 30 offers for rolls 0..30, so 31 in 100. Even 0
-				// offers on a roll of 0.
+				// Range gives 0-99; a value of 30 offers for rolls 0..29, so 30 in 100, and 0
+				// never offers.
 				int rand = UnityEngine.Random.Range(0,100);
-				if(rand > PUSH_RANDOM_VALUE)
+				if(rand >= PUSH_RANDOM_VALUE)
 				{
 					return 0;
 				}

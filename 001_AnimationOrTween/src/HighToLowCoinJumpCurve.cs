@@ -193,17 +193,16 @@ public class HighToLowCoinJumpCurve : IRoadObject
     void PositionCoins(float forSpeed)
     {
         startLocalPos = mCurTrackPiece.transform.InverseTransformPoint(transform.position) + new Vector3((int)mCoinTrackState * TrackPieceControl.g_MaxOffsetX, 0, 0);
-        // x is set directly to the lane offset here, not added to the path point's x as in
-        // InitData.
+        // The lane offset is added to the path point's x, as in InitData.
         endLocalPos = mCurTrackPiece.GetVecLocalPosByIndex(endRoadPathPoint);
-        endLocalPos.x = (int)mCoinTrackState * TrackPieceControl.g_MaxOffsetX;
+        endLocalPos.x += (int)mCoinTrackState * TrackPieceControl.g_MaxOffsetX;
         endLocalPos.z = startLocalPos.z - mPlayerView.mPlayerProperty.mMoveSpeed.Value * 0.88f;
 
         for (int i = 0; i < coins.Count; ++i)
         {
-            // Coins are spread evenly over the full arc from 0 to 1, ignoring beginRatio and
-            // endRatio; with a single coin this divides by zero.
-            float ratio = i / (float)(coins.Count - 1);
+            // Coins are spread evenly from beginRatio toward endRatio, one step short of it as at
+            // spawn; a single coin stays at beginRatio.
+            float ratio = beginRatio + (endRatio - beginRatio) * i / coins.Count;
             coins[i].position = CalcJumpCurve(ratio, startLocalPos, endLocalPos);
         }
     }

@@ -141,9 +141,9 @@ public class ItemEffect
         {
             return 0;
         }
-        // The warning point is a fraction (NoticeTime) of the full distance. For example, 500 ×
-        // 0.2 gives a tip when 100 remains.
-        return data.ItemDistance * data.NoticeTime;
+        // The warning point is a fraction (NoticeTime) of the full distance, in meters as
+        // GetDistance gives it. For example, 500 × 0.2 gives a tip when 100 remains.
+        return GetDistance(itemId) * data.NoticeTime;
     }
 
     public void Reset()

@@ -77,7 +77,10 @@ public class ItemProcessIcon : MonoBehaviour {
 	}
 	
 	public void Hide(){
-		// The slot is returned on every Hide, even when the icon was not shown.
+		// Only a shown icon has a slot to return, a sound to play and a slide to reverse.
+		if(!isShow){
+			return;
+		}
 		GamePlayPage.Instance.ReturnItemPos(yIndex);
 		isShow = false;
 		tween.PlayReverse();

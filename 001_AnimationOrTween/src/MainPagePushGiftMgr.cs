@@ -22,7 +22,7 @@ public class MainPagePushGiftMgr
                 if (!GDM.GameData.mIsNewGame) 
                 {
 					int rand = UnityEngine.Random.Range(0,100);
-					if(rand > PUSH_RANDOM_VALUE)
+					if(rand >= PUSH_RANDOM_VALUE)
 					{
 						return 0;
 					}
@@ -70,15 +70,15 @@ public class MainPagePushGiftMgr
   			totalProb += arrUnBoughtPushGift[j].Value;
   		}
   		
-  		// If every remaining weight is 0, Range(0,0) gives 0 and the first entry wins.
+  		// If every remaining weight is 0, Range(0,0) gives 0 and no entry is picked.
   		int sample  = UnityEngine.Random.Range(0,totalProb);
   		
   		int sampleIndex = -1;
   		for(int k = 0;k < arrUnBoughtPushGift.Count;k++)
   		{
-  			// Weights 50 and 15: sample 40 picks the first. Sample 60 drops to 10 and picks the
+  			// Weights 50 and 15: samples 0-49 pick the first. Sample 60 drops to 10 and picks the
   			// second.
-  			if(sample > arrUnBoughtPushGift[k].Value)
+  			if(sample >= arrUnBoughtPushGift[k].Value)
   			{
   				sample -= arrUnBoughtPushGift[k].Value;
   			}
@@ -89,7 +89,7 @@ public class MainPagePushGiftMgr
   			}
   		}
   		
-  		// -1 only when no unbought entry remains.
+  		// -1 when no unbought entry remains or every remaining weight is 0.
   		return sampleIndex >= 0 ? arrUnBoughtPushGift[sampleIndex].Key : 0; 
   	}
   	

@@ -36,9 +36,11 @@ public class PokedexMgr
             {
                 continue;
             }
-            // Only the first unlocked, unactivated card in config order is checked. Later ones are
-            // not looked at.
-            return IsFull(id);
+            // Any unlocked, unactivated card that is full can be activated.
+            if (IsFull(id))
+            {
+                return true;
+            }
         }
         return false;
     }
@@ -276,11 +278,11 @@ public class PokedexMgr
 
     public static void UseMysteryCard(int count)
     {
-        // Draws from unlocked cards only. If there are none, indexing the empty array throws.
+        // Draws from unlocked cards only. If there are none, nothing is drawn.
         int dicLength = GDM.PokedexData.Unlocks.Keys.Count;
         int[] ElfhandbookIDArray = new int[dicLength];
         GDM.PokedexData.Unlocks.Keys.CopyTo(ElfhandbookIDArray,0);
-        for (int i = 0; i < count;i++ )
+        for (int i = 0; i < count && dicLength > 0;i++ )
         {
             int randomIndex = UnityEngine.Random.Range(0, dicLength);
             int elfhandbookID = ElfhandbookIDArray[randomIndex];

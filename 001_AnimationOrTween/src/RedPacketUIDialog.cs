@@ -84,7 +84,9 @@ public class RedPacketUIDialog : MonoBehaviour
 
     private IEnumerator StartMoveOut()
     {
-        Vector3 startPos = mStayPosTran.transform.localPosition;
+        // Slides out from where the panel is, so a panel still off-screen or sliding in does not
+        // jump to the stay position first.
+        Vector3 startPos = transform.localPosition;
         Vector3 endPos = mOutPosTran.transform.localPosition;
 
         float startTime = Time.time;

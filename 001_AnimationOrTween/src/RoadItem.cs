@@ -76,7 +76,7 @@ public class RoadItem : MonoBehaviour
         mMagnetEffect = mPlayerProperty.Magnet;
         mPropMagnetEffect = mPlayerProperty.PropMagnet;
         mCacheTransform = transform;
-        // The bob height is measured from this spawn height, so it is read once, in Start.
+        // The bob height is measured from the spawn height, read here and on each enable.
         defaultYPos = mCacheTransform.position.y;
         mBeanMulti = mPlayerProperty.BeanMulti;
         mPickItemPos = mPlayerView.pickItemPos;
@@ -91,6 +91,7 @@ public class RoadItem : MonoBehaviour
     void OnEnable()
     {
         reset();
+        defaultYPos = transform.position.y;
         // Delayed so that the spawner can set ItemId and m_bRoadRoadItem after enabling and before
         // the swap check runs.
         Invoke("changeToMysteryCard", 0.1f);
@@ -100,9 +101,9 @@ public class RoadItem : MonoBehaviour
     void OnDisable()
     {
         reset();
-        // The letter is returned to its pool only while still active. Pick already returns it and
-        // nulls the field, so it is never returned twice.
-        if(null != m_kLetterModel && m_kLetterModel.gameObject.activeInHierarchy == true)
+        // The letter is returned to its pool only while still active itself (its box is going
+        // inactive). Pick already returns it and nulls the field, so it is never returned twice.
+        if(null != m_kLetterModel && m_kLetterModel.gameObject.activeSelf == true)
         {
             LetterModelPool.Instance.RecycleLetter(m_kLetterModel.transform, m_strLetter);
             m_kLetterModel = null;

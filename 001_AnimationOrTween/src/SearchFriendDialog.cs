@@ -27,6 +27,7 @@ public class SearchFriendDialog : MonoBehaviour {
 		FriendSysNetwork.Instance.Search (idStr, delegate(FriendData data, int errorCode) {
 			if (data != null && errorCode == 0) {
 				mResultRootGo.SetActive(true);
+				mTipsLabel.gameObject.SetActive (false);
 				mAddButton.isEnabled = true;
 				// 数据存储,执行赋值操作
 				mNickNameLable.text = data.nickname;
@@ -44,7 +45,7 @@ public class SearchFriendDialog : MonoBehaviour {
 
 	public void OnClickAdd()
 	{
-		FriendSysNetwork.Instance.Invite (mInput.value, delegate {
+		FriendSysNetwork.Instance.Invite (mFriendIdLabel.text, delegate {
 			UIMgr.Get<FriendUI>(UIPage.Friend).UpdateUI();
 			Close();
 		});

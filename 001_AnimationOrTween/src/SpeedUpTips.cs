@@ -13,6 +13,8 @@ public class SpeedUpTips : MonoBehaviour
         tween.ResetToBeginning();
         tween.PlayForward();
 
+        // A hide still pending from an earlier tip would cut this one short.
+        StopAllCoroutines();
         StartCoroutine(delayHide());
     }
 

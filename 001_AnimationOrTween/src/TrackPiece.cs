@@ -256,7 +256,7 @@ public class TrackPiece : MonoBehaviour {
             //Get Y projection point
             float dot = Vector3.Dot(mLocalPos - v1, v2 - v1);
 
-            if (dot >= 0 && dot <= Vector3.Distance(v1, v2))
+            if (dot >= 0 && dot <= (v2 - v1).sqrMagnitude)
             {
                 pathIndex = i - 1;
                 return transform.TransformPoint(v1);

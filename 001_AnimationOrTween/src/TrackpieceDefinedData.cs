@@ -79,7 +79,7 @@ public class TrackpieceDefinedData : MonoBehaviour
             Quaternion path_rotition = path_point[i].rotation;
             // Removes the prefab's world rotation so each point's rotation is stored relative to
             // the piece.
-            mLocalRotation[i] = path_rotition * Quaternion.Inverse(prefab.transform.rotation);
+            mLocalRotation[i] = Quaternion.Inverse(prefab.transform.rotation) * path_rotition;
 
             // The last point's world rotation becomes the exit rotation used when the next piece
             // is snapped on.
@@ -89,9 +89,9 @@ public class TrackpieceDefinedData : MonoBehaviour
             }
         }
 
-        // IndexOf returns -1 when the name has no underscore, and Remove then throws.
+        // A name with no underscore is compared whole.
         int index = prefab.name.IndexOf("_", 0);
-        string str = prefab.name.Remove(index, prefab.name.Length - index);
+        string str = index < 0 ? prefab.name : prefab.name.Remove(index, prefab.name.Length - index);
         if (str == "qux")
         {
             CreateSpline();
@@ -114,7 +114,8 @@ public class TrackpieceDefinedData : MonoBehaviour
 
             Vector3[] new_paths = new Vector3[count + 2];
 
-            // Slot 0 is never written and stays at the zero vector, the piece's local origin.
+            // Starts exactly on the original first point, as the end below ends on the last one.
+            new_paths[0] = mLocalPaths[0];
             for (int i = 1; i <= count; i++)
             {
                 float t = (float)i / (float)count;

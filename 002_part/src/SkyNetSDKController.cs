@@ -156,6 +156,7 @@ public class SkyNetSDKController : MonoBehaviour
         byte[] bytes = tex.EncodeToPNG();
         print("screensho");
         SkyNet.PostSnSMessageBytes(1, score.ToString(), bytes);
+        Destroy(tex);
    }
 
 
