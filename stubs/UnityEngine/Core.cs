@@ -6,6 +6,12 @@ using System.IO;
 
 namespace UnityEngine
 {
+    /// <summary>Thrown on reading a destroyed object's state, as Unity does.</summary>
+    public class MissingReferenceException : System.Exception
+    {
+        public MissingReferenceException(string message) : base(message) { }
+    }
+
     public static class Debug
     {
         public static void Log(object message) { Console.WriteLine(message); }

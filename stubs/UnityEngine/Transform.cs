@@ -21,7 +21,11 @@ namespace UnityEngine
 
         public Vector3 position
         {
-            get { return m_Parent == null ? m_LocalPosition : m_Parent.TransformPoint(m_LocalPosition); }
+            get
+            {
+                if (m_Destroyed) throw new MissingReferenceException("The Transform " + name + " has been destroyed");
+                return m_Parent == null ? m_LocalPosition : m_Parent.TransformPoint(m_LocalPosition);
+            }
             set { m_LocalPosition = m_Parent == null ? value : m_Parent.InverseTransformPoint(value); }
         }
         public Quaternion rotation

@@ -45,6 +45,7 @@ public class BossCameraTests : HostTest
         // Following the player for 1s, the marker fires once, 0.3s before the end.
         int fired = 0;
         warn.InitFollowerPlayer(1f, boss.mBossBehaviour.mBossFireTrans, 20001, () => fired++, 0.3f);
+        Assert.Contains(boss.mBossBehaviour.mAni.GetComponentsInChildren<Transform>(true), t => t.name == "Prefabs/Effect/LeiYi_Blackly_skill02_xuli(Clone)");
         Host.Step(40);
         Assert.Equal(1, fired);
         warn.Clear();
@@ -75,6 +76,9 @@ public class BossCameraTests : HostTest
         bolt.FireLighting();
         Assert.Equal(new[] { false, true }, hits);
         Assert.True(flash.enabled);
+        // The marker goes while the beam is drawn: the beam keeps its last end and the bolt still ends.
+        Host.Step();
+        Object.Destroy(warn.gameObject);
         Assert.True(Host.StepUntil(() => Pooled(bolt), 30));
         Assert.Equal(eBossItemType.BossFireLightingItem, boltType.GetValue(bolt));
 
@@ -136,9 +140,19 @@ public class BossCameraTests : HostTest
         Assert.True(moved > 0.01f);
         Near(rest, go.transform.position);
 
-        // Death fades the picture to gray; revival turns the effect off.
+        // Death fades the picture to gray, and a roll of -10 (read back as 350) eases back the short
+        // way; revival turns the effect off.
+        cam.RotationSelf(-10f, false);
+        Host.Step(20);
+        Assert.Equal(350f, go.transform.localEulerAngles.z, 1);
         EventMgr.Broadcast(eEventType.playerDeath);
-        Host.Step(12);
+        float widest = 0f;
+        for (int i = 0; i < 20; i++)
+        {
+            Host.Step();
+            widest = Mathf.Max(widest, Mathf.Min(go.transform.localEulerAngles.z, 360f - go.transform.localEulerAngles.z));
+        }
+        Assert.True(widest < 10.5f, "rolled " + widest);
         Assert.True(gray.enabled);
         Assert.Equal(1f, gray.grayScaleAmount);
         EventMgr.Broadcast(eEventType.playerRevive);
@@ -173,6 +187,14 @@ public class BossCameraTests : HostTest
         target.position = new Vector3(0, 0, 5);
         Host.Step();
         Near(new Vector3(0, 4, -1), go.transform.position, 0.1f);
+
+        // Played back with an end call of its own, the move makes that call once.
+        EventMgr<string>.Broadcast(eEventType.cameraPlayAnim, "walkWallLeft");
+        Host.Step(40);
+        int ended = 0;
+        anim.PlayBack(1f, () => ended++);
+        Host.Step(60);
+        Assert.Equal(1, ended);
         Assert.Empty(Host.Errors);
     }
 }

@@ -17,6 +17,7 @@ public class ScreenTests : HostTest
         box.Open(new Dictionary<int, int> { { 12001, 50 }, { 11001, 2000 } }, () => closed++);
         Assert.True(Host.StepUntil(() => left.text == "2", 60));
         box.OnClickAnyWhere();
+        box.OnClickAnyWhere(); // at once, before the prize flies in: skips the fly, not the prize
         Assert.True(Host.StepUntil(() => num.text == "X50", 60));
         Assert.Equal("1", left.text);
         box.OnClickAnyWhere();
@@ -69,8 +70,14 @@ public class ScreenTests : HostTest
         panel.OpenWithCallBack(answers.Add);
         panel.OnClickGo();
         Assert.False(panel.gameObject.activeSelf);
-
         Assert.Equal(new[] { false, true }, answers);
+
+        // With every pause good bought the panel still opens, with no offer.
+        foreach (ConfigShop good in ConfigShop.datas)
+            if (good.ShowInPause == 1) GDM.GameData.BoughtGoodsId.Add(good.GoodsId);
+        panel.OpenWithCallBack(answers.Add);
+        Assert.True(panel.gameObject.activeSelf);
+        Assert.False(panel.transform.Find("m_kPausePackage").gameObject.activeSelf);
     }
 
     [Fact]
