@@ -21,6 +21,7 @@ public class EventTests : ServerTest
     [Fact]
     public void DailyQuests_NewDayGenerates_FinishClaimAndRefresh()
     {
+        UnityEngine.Random.InitState(4); // the same draws each run
         GDM.DailyQuestSaveData.m_uiGetQuestTimeStamp = Utils.ConvertDateTimeInt(DateTime.Now.AddDays(-1));
         GDM.DailyQuestSaveData.m_uiCurrentRefreshNum = 3;
         new DailyQuestData();
@@ -57,6 +58,16 @@ public class EventTests : ServerTest
         ui.OnClickRefresh();
         Assert.Equal("0", Find<UILabel>(ui, "mDailyQuestRefreshNum").text);
         Assert.Equal(0, Num(12001));
+        // No reroll repeats the type of a quest kept, whose progress FinishQuest would take.
+        Assert.Equal(6, GDM.DailyQuestSaveData.m_curQuestList.Select(q => q.questType).Distinct().Count());
+
+        // Claimed quests go last, by ascending id among themselves as well.
+        List<DailyQuestItemSaveData> list = GDM.DailyQuestSaveData.m_curQuestList;
+        list.Sort((a, b) => b.questId - a.questId);
+        foreach (DailyQuestItemSaveData q in list.Take(3)) { q.currentProgress = 1f; q.hasGotPrize = true; }
+        int[] claimed = list.Take(3).Select(q => q.questId).Reverse().ToArray();
+        ui.UpdateUI();
+        Assert.Equal(claimed, list.Skip(3).Select(q => q.questId));
         GDM.Reset();
         GDM.GameData.ItemNums[12001] = 10;
         List<bool> answers = new List<bool>();
@@ -248,6 +259,13 @@ public class EventTests : ServerTest
         Assert.Equal("Handbook_npc_gxy", gain.mItemList[0].mPokexIcon.spriteName);
         GDM.Reset();
         Assert.True(PokedexMgr.IsActive(3));
+
+        // With every card active there is nothing to draw: a mystery card gives nothing.
+        PokedexMgr.AddElfhandbook(ConfigElfhandbook.datas.Length);
+        Assert.True(PokedexMgr.OwnAllPokex);
+        int beans = Num(11001);
+        PokedexMgr.UseMysteryCard(1);
+        Assert.Equal(beans, Num(11001));
         Assert.Empty(Host.Errors);
     }
 }

@@ -127,6 +127,11 @@ public class GameplayTests : HostTest
         string settings = "Prefabs/Item/Bean&20&0.5&2&0&1&1";
         curve.SetStringData(settings);
         Assert.Equal(settings, curve.GetStringData());
+        // A coin every 30 on the same arc: just one, in the middle lane.
+        HighToLowCoinJumpCurve single = new GameObject("single").AddComponent<HighToLowCoinJumpCurve>();
+        single.transform.parent = jump;
+        single.transform.localPosition = new Vector3(0, 5, 0);
+        single.SetStringData("Prefabs/Item/Bean&20&0.5&30&0&1&0");
 
         GameControl game = NewGame();
         game.IsStartGame = true;
@@ -146,6 +151,13 @@ public class GameplayTests : HostTest
         }
         Assert.True(top > 5f && onRoad.GetChild(8).position.y < 5f);
 
+        // A new speed lays the arcs out again; the lone coin keeps its place at the arc's start.
+        Transform lone = game.mTrackPieceControl.mCurrentTrackPiece.transform.Find("jump/single");
+        Assert.Equal(1, lone.childCount);
+        game.mPlayerProperty.mMoveSpeed.Value = 25f;
+        Near(new Vector3(0, 5, 0), lone.GetChild(0).position);
+        Near(new Vector3(2.6f, 5, 0), onRoad.GetChild(0).position);
+
         // The road goes back to the pool two steps on, and its coins with it.
         List<Transform> coins = new List<Transform>();
         foreach (Transform coin in onRoad) coins.Add(coin);
@@ -157,6 +169,50 @@ public class GameplayTests : HostTest
             Assert.Same(RoadPackage.GetPool().transform, coin.parent);
         });
         Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void RoadArt_BakesItsPathRelativeToThePiece_AndFindsTheNearestPoint()
+    {
+        // A curved road ("qux_...") is smoothed along a spline that starts on its first point. Its
+        // art is turned, and each point's rotation is kept relative to the piece.
+        GameObject art = Host.CreatePrefab("qux_1_prefab");
+        art.transform.rotation = Quaternion.Euler(0, 90, 0);
+        Transform path = new GameObject("path_default").transform;
+        path.SetParent(art.transform, false);
+        for (int i = 0; i < 4; i++)
+        {
+            Transform p = new GameObject("p" + i).transform;
+            p.SetParent(path, false);
+            p.localPosition = new Vector3(1, 0, 5f * i);
+        }
+        path.GetChild(3).localRotation = Quaternion.Euler(30, 0, 0);
+        TrackpieceDefinedData curved = new GameObject("qux_1").AddComponent<TrackpieceDefinedData>();
+        curved.CreateData(art);
+        Assert.Equal(7, curved.mLocalPaths.Length);
+        Near(new Vector3(1, 0, 0), curved.mLocalPaths[0]);
+        Near(new Vector3(1, 0, 15), curved.mLocalPaths[6]);
+        Near(Quaternion.Euler(30, 0, 0) * Vector3.forward, curved.mLocalRotation[3] * Vector3.forward);
+
+        // A name with no underscore is a plain road: its path is baked as it is, and its points
+        // 0, 5 and 10 along z make the segment 5-10 the nearest to a runner at 7.
+        GameObject plainArt = Host.CreatePrefab("bridge");
+        Transform plainPath = new GameObject("path_default").transform;
+        plainPath.SetParent(plainArt.transform, false);
+        for (int i = 0; i < 3; i++)
+        {
+            Transform p = new GameObject("p" + i).transform;
+            p.SetParent(plainPath, false);
+            p.localPosition = new Vector3(0, 0, 5f * i);
+        }
+        GameObject plain = new GameObject("bridge");
+        plain.AddComponent<TrackpieceDefinedData>().CreateData(plainArt);
+        Assert.Null(plainArt.transform.Find("path_default"));
+        TrackPiece piece = plain.AddComponent<TrackPiece>();
+        piece.InitSelf();
+        int index = -1;
+        Near(new Vector3(0, 0, 5), piece.GetNearestRoadPathPoint(new Vector3(0, 0, 7), ref index));
+        Assert.Equal(1, index);
     }
 
     [Fact]

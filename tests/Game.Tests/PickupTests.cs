@@ -54,6 +54,20 @@ public class PickupTests : HostTest
     }
 
     [Fact]
+    public void LetterBox_ShowsTheNextLetter_AndGivesItBackWhenPassedUnpicked()
+    {
+        new GameObject("GameControl").AddComponent<GameControl>();
+        RoadItem box = (Object.Instantiate(Resources.Load("Prefabs/Item/Letter")) as GameObject).GetComponent<RoadItem>();
+        LetterModelController letter = box.GetComponentInChildren<LetterModelController>();
+        Assert.Same(box.transform, letter.transform.parent);
+
+        box.gameObject.SetActive(false);
+        Assert.Same(LetterModelPool.Instance.transform, letter.transform.parent);
+        Assert.False(letter.gameObject.activeSelf);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
     public void FiveTimesItem_SwapsForTheMysteryCard_WhileTheCardIsDue()
     {
         new GameObject("GameControl").AddComponent<GameControl>();
