@@ -173,9 +173,10 @@ public class BossFireMissileItem : BossPoolItem
 
         while (Time.time - startTime <= dLastTime)
         {
-            // The end point is re-read every frame, so the missile homes on a moving marker. Its
-            // start stays where the fire point was at launch. For example, with dLastTime 1 and
-            // 0.25s elapsed, it sits a quarter of the way along.
+            // The end point is re-read every frame while the marker lasts, so the missile homes on a
+            // moving marker and keeps its last end once the marker is gone. Its start stays where the
+            // fire point was at launch. For example, with dLastTime 1 and 0.25s elapsed, it sits a
+            // quarter of the way along.
             if (m_kLinkWarnItem != null) m_vctEndPos = m_kLinkWarnItem.position;
             float dRatio = (Time.time - startTime) / dLastTime;
             transform.position = Vector3.Lerp(m_vctStartPos, m_vctEndPos, dRatio);
