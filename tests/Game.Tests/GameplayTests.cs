@@ -171,22 +171,29 @@ public class GameplayTests : HostTest
         Assert.Empty(Host.Errors);
     }
 
+    /// <summary>Road art whose path_default has its points 5 apart along z, at x.</summary>
+    static GameObject Art(string name, int points, float x)
+    {
+        GameObject art = Host.CreatePrefab(name);
+        Transform path = new GameObject("path_default").transform;
+        path.SetParent(art.transform, false);
+        for (int i = 0; i < points; i++)
+        {
+            Transform p = new GameObject("p" + i).transform;
+            p.SetParent(path, false);
+            p.localPosition = new Vector3(x, 0, 5f * i);
+        }
+        return art;
+    }
+
     [Fact]
     public void RoadArt_BakesItsPathRelativeToThePiece_AndFindsTheNearestPoint()
     {
         // A curved road ("qux_...") is smoothed along a spline that starts on its first point. Its
         // art is turned, and each point's rotation is kept relative to the piece.
-        GameObject art = Host.CreatePrefab("qux_1_prefab");
+        GameObject art = Art("qux_1_prefab", 4, 1f);
         art.transform.rotation = Quaternion.Euler(0, 90, 0);
-        Transform path = new GameObject("path_default").transform;
-        path.SetParent(art.transform, false);
-        for (int i = 0; i < 4; i++)
-        {
-            Transform p = new GameObject("p" + i).transform;
-            p.SetParent(path, false);
-            p.localPosition = new Vector3(1, 0, 5f * i);
-        }
-        path.GetChild(3).localRotation = Quaternion.Euler(30, 0, 0);
+        art.transform.Find("path_default").GetChild(3).localRotation = Quaternion.Euler(30, 0, 0);
         TrackpieceDefinedData curved = new GameObject("qux_1").AddComponent<TrackpieceDefinedData>();
         curved.CreateData(art);
         Assert.Equal(7, curved.mLocalPaths.Length);
@@ -196,15 +203,7 @@ public class GameplayTests : HostTest
 
         // A name with no underscore is a plain road: its path is baked as it is, and its points
         // 0, 5 and 10 along z make the segment 5-10 the nearest to a runner at 7.
-        GameObject plainArt = Host.CreatePrefab("bridge");
-        Transform plainPath = new GameObject("path_default").transform;
-        plainPath.SetParent(plainArt.transform, false);
-        for (int i = 0; i < 3; i++)
-        {
-            Transform p = new GameObject("p" + i).transform;
-            p.SetParent(plainPath, false);
-            p.localPosition = new Vector3(0, 0, 5f * i);
-        }
+        GameObject plainArt = Art("bridge", 3, 0f);
         GameObject plain = new GameObject("bridge");
         plain.AddComponent<TrackpieceDefinedData>().CreateData(plainArt);
         Assert.Null(plainArt.transform.Find("path_default"));
