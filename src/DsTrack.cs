@@ -155,13 +155,13 @@ public class DsTrack
     }
 
     //帐户
-    public static void MyRoleFlow(string iRoleId, string vRoleName, int vRoleType, string vRoleSex, int vRoleLevel, int VPERATIONTYPE)
+    public static void MyRoleFlow(string iRoleId, string vRoleName, int vRoleType, string vRoleSex, int vRoleLevel, int vOperationType)
     {
         if (vRoleLevel < 0) { SkyNet.SkyNetDebugLog("error=========DsTrack.MyRoleFlow"); return; }
 
         if (SkyNet.IsEnabled() && SkyNet.currentActivity != null)
         {
-            SkyNet.currentActivity.Call("TrackRoleFlow", iRoleId, vRoleName, vRoleType, vRoleSex, vRoleLevel, VPERATIONTYPE);
+            SkyNet.currentActivity.Call("TrackRoleFlow", iRoleId, vRoleName, vRoleType, vRoleSex, vRoleLevel, vOperationType);
         }
     }
 
