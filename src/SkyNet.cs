@@ -387,19 +387,19 @@ public class SkyNet
         }
     }
 
-    static public void PostSnSMessageBytes( int snsType , string snsMessage , byte[] bufffers )
+    static public void PostSnSMessageBytes( int snsType , string snsMessage , byte[] buffers )
     {
         if (IsEnabled())
         {
-            currentActivity.Call("postSnSMessageBytes", snsType, snsMessage, bufffers);
+            currentActivity.Call("postSnSMessageBytes", snsType, snsMessage, buffers);
         }
     }
 
-    static public void PostSnSMessageTemplete( string[] key , string[] values , byte[] bufffers )
+    static public void PostSnSMessageTemplete( string[] key , string[] values , byte[] buffers )
     {
         if (IsEnabled())
         {
-            currentActivity.Call("postSnSMessageWithTemplete", key, values, bufffers);
+            currentActivity.Call("postSnSMessageWithTemplete", key, values, buffers);
         }
     }
 
@@ -423,8 +423,7 @@ public class SkyNet
         {
             try
             {
-                string versionInfo = currentActivity.Call<string>("getGameVersion");
-                return versionInfo;
+                return currentActivity.Call<string>("getGameVersion");
             }
             catch (System.Exception e)
             {
