@@ -3,7 +3,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J25, J26: the boss's attacks on the lanes, and the run's camera.</summary>
+/// <summary>The boss's attacks on the lanes, and the run's camera.</summary>
 public class BossCameraTests : HostTest
 {
     static void Near(Vector3 expected, Vector3 actual, float within = 1e-3f)

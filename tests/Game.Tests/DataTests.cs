@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Xunit;
 
-/// <summary>J28: the config tables, and the saves GDM keeps.</summary>
+/// <summary>The config tables, and the saves GDM keeps.</summary>
 public class DataTests : HostTest
 {
     static void AssertTable<T>(T[] datas, Func<int, T> getByKey, Func<T, int> keyOf, int knownKey) where T : class

@@ -5,7 +5,7 @@ using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J10, J12, J13, J16, J17: card album, banner carousel, gift push, dragon-boat event, daily quests.</summary>
+/// <summary>Card album, banner carousel, gift push, dragon-boat event, daily quests.</summary>
 public class EventTests : ServerTest
 {
     static T Find<T>(Component page, string path) where T : Component { return page.transform.Find(path).GetComponent<T>(); }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J19, J20, J22, J27: the track, the coin curve on a road, power-ups, bones and the elf.</summary>
+/// <summary>The track, the coin curve on a road, power-ups, bones and the elf.</summary>
 public class GameplayTests : HostTest
 {
     static GameControl NewGame()

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J6, J7, J11, J23, J24: the in-run HUD, its tasks, counters, props and pre-war offer.</summary>
+/// <summary>The in-run HUD, its tasks, counters, props and pre-war offer.</summary>
 public class HudTests : HostTest
 {
     static UILabel Label(Component ui, string path) { return ui.transform.Find(path).GetComponent<UILabel>(); }

@@ -3,7 +3,7 @@ using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J14 mail, J9 CD keys, J15 friends: the screens against the stand-in server.</summary>
+/// <summary>Mail, CD keys and friends: the screens against the stand-in server.</summary>
 public class MailFriendTests : ServerTest
 {
     public MailFriendTests()

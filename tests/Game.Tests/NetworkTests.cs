@@ -5,7 +5,7 @@ using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J18: the JSON bean round trip.</summary>
+/// <summary>The JSON bean round trip.</summary>
 public class NetworkTests : HostTest
 {
     [Fact]

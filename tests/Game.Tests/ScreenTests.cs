@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J2, J3, J5, J8: the prize box, the dialog, the pause panel and the payment bar.</summary>
+/// <summary>The prize box, the dialog, the pause panel and the payment bar.</summary>
 public class ScreenTests : HostTest
 {
     static UILabel Label(Component page, string path) { return page.transform.Find(path).GetComponent<UILabel>(); }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J29: the SDK bridge, ads and tracking, off Android.</summary>
+/// <summary>The SDK bridge, ads and tracking, off Android.</summary>
 public class SdkBridgeTests : HostTest
 {
     class RecordingActivity : AndroidJavaObject

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J1: the start, as the example hosts it: Loading's bar, the Game scene, and preload from the server.</summary>
+/// <summary>The start, as the example hosts it: Loading's bar, the Game scene, and preload from the server.</summary>
 public class StartTests : ServerTest
 {
     [Fact]
