@@ -209,10 +209,10 @@ public class ConfigElfInitData : IBaseDataObject
     /// </summary>
     public static ConfigElfInitData GetByKey(int key)
     {
-		ConfigElfInitData ac;
-		if ( map.TryGetValue ( key, out ac ) )
+		ConfigElfInitData data;
+		if ( map.TryGetValue ( key, out data ) )
         {
-			return ac;
+			return data;
 		}
         
 		return null;

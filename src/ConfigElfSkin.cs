@@ -152,10 +152,10 @@ public class ConfigElfSkin : IBaseDataObject
     /// </summary>
     public static ConfigElfSkin GetByKey(int key)
     {
-		ConfigElfSkin ac;
-		if ( map.TryGetValue ( key, out ac ) )
+		ConfigElfSkin data;
+		if ( map.TryGetValue ( key, out data ) )
         {
-			return ac;
+			return data;
 		}
         
 		return null;

@@ -95,10 +95,10 @@ public class ConfigElfhandbook : IBaseDataObject
     /// </summary>
     public static ConfigElfhandbook GetByKey(int key)
     {
-		ConfigElfhandbook ac;
-		if ( map.TryGetValue ( key, out ac ) )
+		ConfigElfhandbook data;
+		if ( map.TryGetValue ( key, out data ) )
         {
-			return ac;
+			return data;
 		}
         
 		return null;
