@@ -146,7 +146,7 @@ public class EmailItem : MonoBehaviour,IUtilityItem
 		if (!bIsChecking) {
 			OnCheckNotice ();
 		} else {
-			OnUnCkeck();
+			OnUnCheck();
 		}
 
 	}
@@ -157,7 +157,7 @@ public class EmailItem : MonoBehaviour,IUtilityItem
         // expanding is purely local.
         if (IsNeedSendCheckNoticeMessage)
         {
-            EmailNetwork.s_Instance.CheckOneNotice(mMailId, OnCkeckOnticeNetBack);     
+            EmailNetwork.s_Instance.CheckOneNotice(mMailId, OnCheckNoticeNetBack);     
         }
         bIsChecking = true;
 
@@ -173,13 +173,13 @@ public class EmailItem : MonoBehaviour,IUtilityItem
 		// the negative amount to undo it.
 		ui.UpdateItemPosition (mItemIndex,g_Adjust_Background_Height);
 	}
-    void OnCkeckOnticeNetBack(int errorCode)
+    void OnCheckNoticeNetBack(int errorCode)
     {
         // 0 or 16001 stops further read requests; any other code keeps retrying on the next
         // expand. A missing response is also reported as 16001.
         IsNeedSendCheckNoticeMessage = !(errorCode == 16001 || errorCode == 0);
     }
-	private void OnUnCkeck()
+	private void OnUnCheck()
 	{
 		bIsChecking = false;
 		SetNoticeItemShape ();
