@@ -209,14 +209,13 @@ public class EmailNetwork {
 				List<GainItemData> gainitems = new List<GainItemData>();
 				for(int i =0;i< list.Count;i++)
                 {
-					object temp = list[i];
-					var abc = temp as CDKeyData;
-					if(abc != null)
+					var cdKeyData = list[i] as CDKeyData;
+					if(cdKeyData != null)
                     {
                     }
 
 					// Each entry becomes one reward line in the dialog.
-					GainItemData gainItem = new GainItemData(abc.goodsid,abc.goodsnum);
+					GainItemData gainItem = new GainItemData(cdKeyData.goodsid,cdKeyData.goodsnum);
 					gainitems.Add(gainItem);
 
 					GDM.SaveGameData();
