@@ -78,8 +78,7 @@ public class FriendUI :BaseUI
 
 	//陌生表
 	private void UpdateStranger(){
-		List<FriendData> friendDataList = dataMgr.StrangerDataList;
-		UIUpdateItemUtility.UpdateItem<FriendData, FriendItem>(friendDataList, mStrangerItemList, mStrangerItemGo, mStrangerGrid.transform, mStrangerGrid);
+		UIUpdateItemUtility.UpdateItem<FriendData, FriendItem>(dataMgr.StrangerDataList, mStrangerItemList, mStrangerItemGo, mStrangerGrid.transform, mStrangerGrid);
 	}
 
 	#region Button_Temp_Part
