@@ -10,9 +10,9 @@ public class PlayerItemManager
 {
 	public static int getItemNumById(int itemId)
 	{
-		int num;
-		GDM.GameData.ItemNums.TryGetValue(itemId, out num);
-		return num;
+		int count;
+		GDM.GameData.ItemNums.TryGetValue(itemId, out count);
+		return count;
 	}
 
 	public static ConfigItem getItemDataById(int itemId)
@@ -112,9 +112,9 @@ public class PlayerItemManager
 				continue;
 			}
 			int id = int.Parse(ids[i]);
-			int num;
-			items.TryGetValue(id, out num);
-			items[id] = num + int.Parse(nums[i]);
+			int count;
+			items.TryGetValue(id, out count);
+			items[id] = count + int.Parse(nums[i]);
 		}
 		return items;
 	}
