@@ -227,8 +227,8 @@ public class BossFireMissileItem : BossPoolItem
     /// </summary>
     private void PlaySkillAnimation()
     {
-        BossBehaviour mBossBehaviour = BossManager.Instance.mBossBehaviour;
-        mBossBehaviour.PlayAnimation(BOSS_ANIMATION.Attack01, false, true, FIRE_BULLET_TIME);
-        mBossBehaviour.PlayAnimation(BOSS_ANIMATION.Fly, true, true, FIRE_BULLET_TIME);
+        BossBehaviour bossBehaviour = BossManager.Instance.mBossBehaviour;
+        bossBehaviour.PlayAnimation(BOSS_ANIMATION.Attack01, false, true, FIRE_BULLET_TIME);
+        bossBehaviour.PlayAnimation(BOSS_ANIMATION.Fly, true, true, FIRE_BULLET_TIME);
     }
 }

@@ -64,19 +64,19 @@ public class PlayerFireMissileItem : BossPoolItem
         float startTime = Time.time;
 
         Vector3 startPos = m_kCacheTransform.position;
-        PlayerView mPlayerView = GameControl.Instance.mPlayerView;
+        PlayerView playerView = GameControl.Instance.mPlayerView;
 
         // The path is interpolated in a frame frozen at the player's pose at launch. Later player
         // movement therefore does not drag the missile sideways.
-        Vector3 startLocalPos = mPlayerView.transform.InverseTransformPoint(startPos);
+        Vector3 startLocalPos = playerView.transform.InverseTransformPoint(startPos);
 
         // This throwaway transform only holds that frozen pose. It is destroyed when the flight
         // ends.
         Transform kPlayerWeaponTmp = new GameObject("PlayerWeaponTmp").transform; //临时创造一个玩家的武器,如果会闪,可以短暂的隐藏他;
-        kPlayerWeaponTmp.transform.position = mPlayerView.transform.position;
-        kPlayerWeaponTmp.transform.rotation = mPlayerView.transform.rotation;
+        kPlayerWeaponTmp.transform.position = playerView.transform.position;
+        kPlayerWeaponTmp.transform.rotation = playerView.transform.rotation;
 
-        Transform mBossBehaviourTran = BossManager.Instance.mBossBehaviour.transform;
+        Transform bossTrans = BossManager.Instance.mBossBehaviour.transform;
 
         while (Time.time - startTime <= FIRE_BULLET_TIME)
         {
@@ -84,7 +84,7 @@ public class PlayerFireMissileItem : BossPoolItem
 
             // The target is re-read every frame as a point local to the boss, so the missile lands
             // on that spot even while the boss moves.
-            Vector3 endLocalPos = kPlayerWeaponTmp.InverseTransformPoint(mBossBehaviourTran.TransformPoint(vctLocalPoint));
+            Vector3 endLocalPos = kPlayerWeaponTmp.InverseTransformPoint(bossTrans.TransformPoint(vctLocalPoint));
             
             m_kCacheTransform.position = kPlayerWeaponTmp.TransformPoint(Vector3.Lerp(startLocalPos, endLocalPos, dRatio));
             m_kCacheTransform.forward = kPlayerWeaponTmp.TransformDirection((endLocalPos - startLocalPos).normalized);
