@@ -160,7 +160,7 @@ public class CameraAnim : MonoBehaviour
 		float runTime = 0f;
 		float totalTime = data.mNeedTime * dTimeCoefficient;
 		// 开始点，摄像机的坐标由于相对坐标，转换为绝对坐标
-		Vector3 startAbsolutePos = mBasisRoot.InverseTransformPoint(mCameraTrans.position);
+		Vector3 startRelativePos = mBasisRoot.InverseTransformPoint(mCameraTrans.position);
 		// 结束的相对坐标，会替换，倒播的速度
 		Vector3 endRelativePos = reverse ? endPos : data.mRelativekEndPos;
 
@@ -175,13 +175,13 @@ public class CameraAnim : MonoBehaviour
 				timeRate = 1 - timeRate;
 				// 反向的时候，实际上运动的交替出现的位置
 				rate = Mathf.Clamp(data.mAnimCurve.Evaluate(timeRate), -1 ,1);
-				relativekEndPos = endRelativePos * (1 - rate) + startAbsolutePos * rate;
+				relativekEndPos = endRelativePos * (1 - rate) + startRelativePos * rate;
 			}
 			else
 			{
 				// 对曲线值进行严格限制
 				rate = Mathf.Clamp(data.mAnimCurve.Evaluate(timeRate), -1 ,1);
-				relativekEndPos = startAbsolutePos * (1 - rate) + endRelativePos * rate;
+				relativekEndPos = startRelativePos * (1 - rate) + endRelativePos * rate;
 			}
 
 			mCameraTrans.position = mBasisRoot.TransformPoint(relativekEndPos);
