@@ -148,7 +148,7 @@ public class BossWarningItem : BossPoolItem
     /// <param name="waitToExposeTime">Wait to expose time.</param>
     /// <param name="showWarnItem">If set to <c>true</c> show warn item.</param>
     /// <param name="dFireBulletNeedAheadTime">D fire bullet need ahead time.</param>
-    public float Init(eTrack_X_State startTrackState, eTrack_X_State desTrackState, int direction, int skillId, float initForwardDistance = 2.5f, Action warnItemEndCallBack = null, bool Offset = false, Transform mFireTran = null, float movingTime = 1.5f, int movingLap = 1, float waitToExposeTime = 0.8f, bool showWarnItem = true, float dFireBulletNeedAheadTime = 0.3f)
+    public float Init(eTrack_X_State startTrackState, eTrack_X_State desTrackState, int direction, int skillId, float initForwardDistance = 2.5f, Action warnItemEndCallBack = null, bool Offset = false, Transform mFireTran = null, float movingTime = MOVING_TIME, int movingLap = MOVING_LAP, float waitToExposeTime = WAIT_TO_EXPOSE_TIME, bool showWarnItem = true, float dFireBulletNeedAheadTime = 0.3f)
     {
         // Without an explicit fire point, the boss's own fire transform is used.
         mBossFireTransform = mFireTran == null ? BossManager.Instance.mBossBehaviour.mBossFireTrans : mFireTran;
@@ -163,8 +163,7 @@ public class BossWarningItem : BossPoolItem
 
         // Returns the marker's full lifetime so the caller can schedule around it. With the
         // defaults this is 1.5 + 0.8 + 2.5/6 ≈ 2.72s.
-        float total_time = movingTime + waitToExposeTime + exposeTime;
-        return total_time;
+        return movingTime + waitToExposeTime + exposeTime;
     }
 
     /// <summary>
