@@ -199,14 +199,12 @@ public class GameCamera : MonoBehaviour
         // toward the target's forward. For example, 5 * 0.02 turns it 10% of the way this frame,
         // and a fraction of 1 or more snaps it fully. The result is flattened to XZ, then the
         // camera is placed mZDistance behind and mHDistance above the target.
-        Vector3 endPos = mFollowTrans.position + -forwardVec * mZDistance + Vector3.up * mHDistance;
-        return endPos;
+        return mFollowTrans.position + -forwardVec * mZDistance + Vector3.up * mHDistance;
     }
 
     public void UpdateCameraToEndPos(Vector3 followPos, Vector3 forward, Vector3 up)
     {
-        Vector3 endPos = followPos + -forward * mZDistance + up * mHDistance;
-        mChacheTrans.position = endPos;
+        mChacheTrans.position = followPos + -forward * mZDistance + up * mHDistance;
         mChacheTrans.LookAt(followPos);
     }
 
