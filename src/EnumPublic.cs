@@ -529,7 +529,7 @@ public enum SwipeDir
 /// <summary>
 /// Callback that receives a response as a Hashtable.
 /// </summary>
-public delegate void DelegatePesponse(System.Collections.Hashtable ht2);
+public delegate void DelegatePesponse(System.Collections.Hashtable ht);
 
 /// <summary>
 /// Setup is generic over the data type, so each implementation decides what D it accepts.
