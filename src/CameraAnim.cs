@@ -159,7 +159,7 @@ public class CameraAnim : MonoBehaviour
 
 		float runTime = 0f;
 		float totalTime = data.mNeedTime * dTimeCoefficient;
-		// 开始点，摄像机的坐标由于相对坐标，转换为绝对坐标
+		// 开始点，摄像机的世界坐标转换为相对坐标
 		Vector3 startRelativePos = mBasisRoot.InverseTransformPoint(mCameraTrans.position);
 		// 结束的相对坐标，会替换，倒播的速度
 		Vector3 endRelativePos = reverse ? endPos : data.mRelativekEndPos;
