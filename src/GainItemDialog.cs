@@ -57,7 +57,7 @@ public class GainItemDialog : BaseUI
 
         foreach (KeyValuePair<int, int> kKeyValue in realPrizes)
         {
-            GainItemData kTemp = new GainItemData((int)kKeyValue.Key, (int)kKeyValue.Value);
+            GainItemData kTemp = new GainItemData(kKeyValue.Key, kKeyValue.Value);
             kData.Add(kTemp);
         }
 
@@ -112,7 +112,7 @@ public class GainItemDialog : BaseUI
 		mGrid.enabled = true;
 		if(lineCount > 1)
 		{
-			mGrid.maxPerLine = 3;
+			mGrid.maxPerLine = g_Count_Perline;
 			mGrid.cellHeight = 125;
 		}
 		else

@@ -26,7 +26,7 @@ public class GamePlayPreWarMgr : MonoBehaviour
         for (int i = 0; i < ConfigItem.datas.Length; i++)
         {
             ConfigItem item = ConfigItem.datas[i];
-            if (item.ItemType == 34) {
+            if (item.ItemType == (int)PLAYER_ITEM_TYPE.PREWAR_ITEM) {
                 this.mPreWarItemDataList.Add(item);
             }
         }
