@@ -243,7 +243,7 @@ public class GamePlayPage : MonoBehaviour {
         pointRatioLabel.text = "X" + GameControl.Instance.mPlayerProperty.pointRatioMgr.RatioLv;
         poolSlider.value = GameControl.Instance.mPlayerProperty.pointRatioMgr.GetPoolValue();
         timeSlider.value = GameControl.Instance.mPlayerProperty.pointRatioMgr.GetTimeValue();
-        int e = GameControl.Instance.mPlayerProperty.MysteryCardCount;
+        int mysteryCardCount = GameControl.Instance.mPlayerProperty.MysteryCardCount;
     }
 
     /// <summary>
@@ -274,9 +274,9 @@ public class GamePlayPage : MonoBehaviour {
     public void ShowDistanceLabel(int dis) {
         distanceLabel.gameObject.SetActive(true);
 
-        TweenTransform tweenScale = distanceLabel.GetComponent<TweenTransform>() ;
-        tweenScale.ResetToBeginning() ;
-        tweenScale.Play() ;
+        TweenTransform tweenTransform = distanceLabel.GetComponent<TweenTransform>() ;
+        tweenTransform.ResetToBeginning() ;
+        tweenTransform.Play() ;
         distanceLabel.text = (dis + "M");
     }
 

@@ -68,11 +68,11 @@ public class NewGamingTaskUIMgr : MonoBehaviour
                 //hide and show next gamingtask
                 int dCurrentIndex = GamingTaskData.CurrentTaskIndex;
                 List<ConfigGamingTask> dAllGarmingTask = GamingTaskData.mGamingTaskDataList;
-                ConfigGamingTask mCurrentTask = dAllGarmingTask[dCurrentIndex];//cur gameing task
-                PlayerItemManager.AddItem(mCurrentTask.m_kConfigTask.TaskRewardId, mCurrentTask.m_kConfigTask.TaskRewardNum, FlowReason.FinishTask);
+                ConfigGamingTask currentTask = dAllGarmingTask[dCurrentIndex];//cur gameing task
+                PlayerItemManager.AddItem(currentTask.m_kConfigTask.TaskRewardId, currentTask.m_kConfigTask.TaskRewardNum, FlowReason.FinishTask);
                 mGamingTaskUIDialog.hide(delegate ()
                 {
-                    mGamingPrizeDialog.Show(mCurrentTask, OnHidePrizeDialogFinish);
+                    mGamingPrizeDialog.Show(currentTask, OnHidePrizeDialogFinish);
                 });
 
                 // The index advances right away, before the hide animation ends, so later scores
