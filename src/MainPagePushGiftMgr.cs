@@ -99,14 +99,14 @@ public class MainPagePushGiftMgr
 		// Entries are split on ';'. A trailing ';' leaves an empty entry that makes int.Parse
 		// throw.
 		string[] arrList = item.list.Split(';');
-		foreach(var itemList in arrList){
-			if(itemList.Contains("_"))
+		foreach(var strEntry in arrList){
+			if(strEntry.Contains("_"))
 			{
-				string[] tmp = itemList.Split('_');
-				if(tmp != null && tmp.Length == 2)
+				string[] arrIdWeight = strEntry.Split('_');
+				if(arrIdWeight != null && arrIdWeight.Length == 2)
 				{
 					// A non-numeric id or weight throws FormatException and aborts the whole list.
-					arrPushGift.Add (new KeyValuePair<int,int>(int.Parse(tmp[0]),int.Parse(tmp[1])));					
+					arrPushGift.Add (new KeyValuePair<int,int>(int.Parse(arrIdWeight[0]),int.Parse(arrIdWeight[1])));					
 					
 				}else
 				{
@@ -116,7 +116,7 @@ public class MainPagePushGiftMgr
 					
 			}else{
 				//Normal probability is 50%
-				arrPushGift.Add (new KeyValuePair<int,int>(int.Parse(itemList),50));						
+				arrPushGift.Add (new KeyValuePair<int,int>(int.Parse(strEntry),50));						
 			}
 		}  		
   		
