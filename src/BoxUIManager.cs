@@ -145,13 +145,13 @@ public class BoxUIManager : BaseUI {
 
 		// Dictionary has no index access, so every entry is walked. Past the end the pair stays
 		// default, with Key 0.
-		int iFefreshIndex = 0;
+		int iEntryIndex = 0;
 		KeyValuePair<int,int> prizeShouldShow = new KeyValuePair<int, int>();
 		foreach(KeyValuePair<int,int> itr in this.m_arrPrizeList){
-			if(iFefreshIndex == this.m_uiCurrentShowPrizeIndex){
+			if(iEntryIndex == this.m_uiCurrentShowPrizeIndex){
 				prizeShouldShow = itr;
 			}
-			++iFefreshIndex;
+			++iEntryIndex;
 		}
 
 		// Key 0 closes the screen. That happens when all prizes were shown, when the map is empty,

@@ -11,16 +11,16 @@ public class GainItem : MonoBehaviour,IUtilityItem {
 	public void Setup<D>(D data)
 	{
 		
-		GainItemData p = (GainItemData)(object)data;
+		GainItemData itemData = (GainItemData)(object)data;
 		// For this item the count field holds a handbook ID, not a quantity, so the count label
 		// always shows 1.
-		if(p.nItemId == POKEX_ITEM_ID)
+		if(itemData.nItemId == POKEX_ITEM_ID)
 		{
 			mIconSpr.enabled = false;
 			mPokexIcon.enabled = true;
 			mNumgerLab.text = "1";
 			
-			ConfigElfhandbook pokexData = ConfigElfhandbook.GetByKey( p.nNumber);
+			ConfigElfhandbook pokexData = ConfigElfhandbook.GetByKey( itemData.nNumber);
 			mPokexIcon.spriteName = pokexData.HandbookIcon;
 			
 		}
@@ -29,8 +29,8 @@ public class GainItem : MonoBehaviour,IUtilityItem {
 			mIconSpr.enabled = true;
 			mPokexIcon.enabled = false;
 
-			mNumgerLab.text = p.nNumber.ToString();	
-            AtlasManager.s_Instance.SetItemIconById(p.nItemId, mIconSpr, false);
+			mNumgerLab.text = itemData.nNumber.ToString();	
+            AtlasManager.s_Instance.SetItemIconById(itemData.nItemId, mIconSpr, false);
 		}
 		
 		gameObject.SetActive(true);

@@ -29,9 +29,9 @@ public class GamePausePanel : BaseUI
 	/// Also passed as the package dialog's callback, so a true result picks and opens another
 	/// random offer.
 	/// </summary>
-	public void Show(bool obj)
+	public void Show(bool bShow)
 	{
-		if (obj)
+		if (bShow)
 		{
             GenerateShowList();
 
