@@ -137,23 +137,23 @@ public class RoadItem : MonoBehaviour
 
     void changeToMysteryCard()
     {
-        // Item 20003 is replaced by a mystery card only while the mystery-card distance is below
+        // Item 20003 is replaced by a mystery card only while the mystery-card count is below
         // the config ItemDistance, and then with probability NoticeTime (0..1). For example,
         // NoticeTime 0.2 replaces about one in five.
         if (ItemId == 20003)
         {
-            ConfigItem mData = ConfigItem.GetByKey(ItemId);
+            ConfigItem data = ConfigItem.GetByKey(ItemId);
             if (null == GameControl.Instance)
             {
                 return;
             }
-            int nDistacne = GameControl.Instance.mPlayerProperty.MysteryCard.Value;
-            if (nDistacne >= mData.ItemDistance)
+            int nCardCount = GameControl.Instance.mPlayerProperty.MysteryCard.Value;
+            if (nCardCount >= data.ItemDistance)
             {
                 return;
             }
             float nRand = Random.Range(0f, 1f);
-            if (nRand > mData.NoticeTime)
+            if (nRand > data.NoticeTime)
             {
                 return;
             }
@@ -384,8 +384,8 @@ public class RoadItem : MonoBehaviour
 
     float Distance()
     {
-        Vector3 players = mPlayerViewTransform.position;
-        Vector3 distance = mCacheTransform.position - players;
+        Vector3 playerPos = mPlayerViewTransform.position;
+        Vector3 distance = mCacheTransform.position - playerPos;
         return distance.magnitude;
     }
 
@@ -540,18 +540,18 @@ public class RoadItem : MonoBehaviour
     int GetItemValue(int itemId)
     {
         // Looks up the field ItemId, not the itemId parameter. Every caller passes ItemId.
-        ConfigItem mData = ConfigItem.GetByKey(ItemId);
-        if (mData == null)
+        ConfigItem data = ConfigItem.GetByKey(ItemId);
+        if (data == null)
         {
             GlobalConfig.MyDebugLog("Item not exist :" + ItemId, Log_Type.Error);
             return 0;
         }
-        return mData.ItemValue;
+        return data.ItemValue;
     }
 
-    void PlaySuperSpeedSound(bool tag)
+    void PlaySuperSpeedSound(bool isStart)
     {
-        if (tag)
+        if (isStart)
         {
             AudioManager.Instance.PlayGameEffectsMusic(Sound.Rushing, true);
         }
