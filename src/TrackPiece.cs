@@ -46,18 +46,18 @@ public class TrackPiece : MonoBehaviour {
             mSceneAni.Sample();
             mSceneAni.Stop();           
         }
-        ScenceTriggerAnim[] mAniArray = GetComponentsInChildren<ScenceTriggerAnim>();
-        if (mAniArray != null && mAniArray.Length > 0)
+        ScenceTriggerAnim[] triggerAnims = GetComponentsInChildren<ScenceTriggerAnim>();
+        if (triggerAnims != null && triggerAnims.Length > 0)
         {
-            for (int i = 0; i < mAniArray.Length;i++ )
+            for (int i = 0; i < triggerAnims.Length;i++ )
             {
-                Animation mAni = mAniArray[i].ani;
-                if (mAni != null)
+                Animation ani = triggerAnims[i].ani;
+                if (ani != null)
                 {
-                    mAni.Play();
-                    mAni[mAni.clip.name].time = 0;
-                    mAni.Sample();
-                    mAni.Stop();
+                    ani.Play();
+                    ani[ani.clip.name].time = 0;
+                    ani.Sample();
+                    ani.Stop();
                 }
             }
         }
@@ -237,9 +237,9 @@ public class TrackPiece : MonoBehaviour {
         return new Vector3(-1000f, -1000f, -1000f);
     }
 
-    public Vector3 GetNearestRoadPathPoint(Vector3 mGlobalPos, ref int pathIndex)
+    public Vector3 GetNearestRoadPathPoint(Vector3 globalPos, ref int pathIndex)
     {
-        Vector3 mLocalPos = transform.InverseTransformPoint(mGlobalPos);
+        Vector3 localPos = transform.InverseTransformPoint(globalPos);
 
         // With only two points the first point is returned, and pathIndex is left unchanged.
         if (mDefindData.mLocalPaths.Length == 2)
@@ -254,7 +254,7 @@ public class TrackPiece : MonoBehaviour {
             Vector3 v2 = mDefindData.mLocalPaths[i];
 
             //Get Y projection point
-            float dot = Vector3.Dot(mLocalPos - v1, v2 - v1);
+            float dot = Vector3.Dot(localPos - v1, v2 - v1);
 
             if (dot >= 0 && dot <= (v2 - v1).sqrMagnitude)
             {
@@ -318,10 +318,10 @@ public class TrackPiece : MonoBehaviour {
 
     public void clearMovingObstacle()
     {
-        MovingObstacle[] mMovingObstacles = this.GetComponentsInChildren<MovingObstacle>();
-        for (int i = 0; i < mMovingObstacles.Length; i++)
+        MovingObstacle[] movingObstacles = this.GetComponentsInChildren<MovingObstacle>();
+        for (int i = 0; i < movingObstacles.Length; i++)
         {
-            mMovingObstacles[i].stop(true);
+            movingObstacles[i].stop(true);
         }
     }
 }

@@ -207,8 +207,8 @@ public class TrackPieceControl : MonoBehaviour {
         kLastDownTrackPiece = tmpTrackPiece.mPreTrackPiece;
 
         //最后的Road不能有弹簧.
-        SpringJumpTigger[] mSpringJumpers = kLastDownTrackPiece.GetComponentsInChildren<SpringJumpTigger>();
-        if (mSpringJumpers != null && mSpringJumpers.Length > 0)
+        SpringJumpTigger[] springJumpers = kLastDownTrackPiece.GetComponentsInChildren<SpringJumpTigger>();
+        if (springJumpers != null && springJumpers.Length > 0)
         {
             return false;
         }
@@ -238,21 +238,21 @@ public class TrackPieceControl : MonoBehaviour {
         // This null check comes after trackObj has already been used, so it cannot catch a null.
         if (trackObj != null)
         {
-            TrackPiece mTrackPiece = trackObj.GetComponent<TrackPiece>();
-            if (mTrackPiece != null)
+            TrackPiece trackPiece = trackObj.GetComponent<TrackPiece>();
+            if (trackPiece != null)
             {
-                mTrackPiece.strRoadName = selfName;
-                mTrackPiece.strRoadDataName = mRoadPackage.mCurrentRoadData.name;
+                trackPiece.strRoadName = selfName;
+                trackPiece.strRoadDataName = mRoadPackage.mCurrentRoadData.name;
 
                 int pieceIndex = mUseTrackPiece.Count;
-                mTrackPiece.InitSelf();
+                trackPiece.InitSelf();
                 // InitSelf has to run before LinkTrackPiece, because linking reads the previous
                 // piece's mDefindData, which is set by InitSelf.
                 TrackPiece preTrackPiece = mUseTrackPiece.Count > 0 ? mUseTrackPiece[pieceIndex - 1] : null;
-                mTrackPiece.LinkTrackPiece(preTrackPiece);
+                trackPiece.LinkTrackPiece(preTrackPiece);
 
-                mTrackPiece.NotifyInitRoadObject();
-                mUseTrackPiece.Add(mTrackPiece);
+                trackPiece.NotifyInitRoadObject();
+                mUseTrackPiece.Add(trackPiece);
                 mCreateCount++;
             }
             else
