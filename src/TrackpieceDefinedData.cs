@@ -91,8 +91,8 @@ public class TrackpieceDefinedData : MonoBehaviour
 
         // A name with no underscore is compared whole.
         int index = prefab.name.IndexOf("_", 0);
-        string str = index < 0 ? prefab.name : prefab.name.Remove(index, prefab.name.Length - index);
-        if (str == "qux")
+        string name_prefix = index < 0 ? prefab.name : prefab.name.Remove(index, prefab.name.Length - index);
+        if (name_prefix == "qux")
         {
             CreateSpline();
         }
@@ -107,10 +107,10 @@ public class TrackpieceDefinedData : MonoBehaviour
             int nCount = mLocalPaths.Length;
             CRSpline crSpline = new CRSpline(ref mLocalPaths, nCount);
 
-            // Yields 5 samples per inner span minus one; for 6 points, index 3 gives 15 samples
+            // Yields 5 samples per inner span minus one; for 6 points, 3 spans give 15 samples
             // plus 2 end slots.
-            int index = nCount - 3;
-            int count = index * 5;
+            int nSpans = nCount - 3;
+            int count = nSpans * 5;
 
             Vector3[] new_paths = new Vector3[count + 2];
 
@@ -138,8 +138,7 @@ public class TrackpieceDefinedData : MonoBehaviour
     {
         Transform old_trans = trans.parent;
         trans.parent = this.transform;
-        Vector3 mTransform = mLocalPaths[mLocalPaths.Length - 1];
-        trans.position = this.transform.TransformPoint(mTransform);
+        trans.position = this.transform.TransformPoint(mLocalPaths[mLocalPaths.Length - 1]);
         trans.localRotation = Quaternion.Euler(mVcRotition);
         trans.parent = old_trans;
         trans.localScale = Vector3.one;
@@ -155,8 +154,7 @@ public class TrackpieceDefinedData : MonoBehaviour
     {
         for (int i = 0; i < mLocalPaths.Length - 1; i++)
         {
-            Color mColor = (i % 2 == 0) ? Color.red : Color.green;
-            Gizmos.color = mColor;
+            Gizmos.color = (i % 2 == 0) ? Color.red : Color.green;
             Gizmos.DrawLine(GetVecs(i) + Vector3.up * 1f, GetVecs(i + 1) + Vector3.up * 1f);
 
         }
