@@ -57,8 +57,7 @@ public class ItemProcessIcon : MonoBehaviour {
 	}
 	
 	public void Show(){
-        ConfigItem items = ConfigItem.GetByKey(effect.ItemId);
-		AtlasManager.s_Instance.SetItemIconById(items.ItemId,icon,false);  
+		AtlasManager.s_Instance.SetItemIconById(ConfigItem.GetByKey(effect.ItemId).ItemId,icon,false);  
 		// The icon is refreshed even when already shown, so a restarted effect shows the current
 		// item.
 		if(isShow){

@@ -54,8 +54,7 @@ public class LinkPointsMgr : MonoBehaviour {
             return null;
         }
 
-        int index = (int)point;
-        return instance.linkPoints[index];
+        return instance.linkPoints[(int)point];
     }
 	
 }

@@ -440,8 +440,7 @@ public class RoadItem : MonoBehaviour
                 playerProperety.AddBean(value);
                 break;
             case RoadItemType.SuperGold:
-                Quaternion quaternion = playerProperety.transform.rotation;
-                EffectControl.Instance.CreateEffect(eEffectType.BeanExplosion2, null,4f,mCacheTransform.position, quaternion);
+                EffectControl.Instance.CreateEffect(eEffectType.BeanExplosion2, null,4f,mCacheTransform.position, playerProperety.transform.rotation);
                 EffectControl.Instance.CreateEffect(eEffectType.ShiQvDaJinBi, playerProperety.transform);
                 break;
             case RoadItemType.Diamond:

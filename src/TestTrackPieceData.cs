@@ -19,7 +19,6 @@ public class TestTrackPieceData : MonoBehaviour {
         // The int overload of Random.Range excludes the maximum, so every index is valid; an empty
         // list makes the indexing throw.
         int dId = Random.Range(0, mRoadDatas.Count); 
-        GameObject trackObject = GameObject.Instantiate(mRoadDatas[dId]) as GameObject;
-        return trackObject;
+        return GameObject.Instantiate(mRoadDatas[dId]) as GameObject;
     }
 }
