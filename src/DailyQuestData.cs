@@ -224,7 +224,7 @@ public class DailyQuestData
 		var max = activeRefresh ? (int)DAILY_QUEST_TYPE.Single_Login : (int)DAILY_QUEST_TYPE.Max;
 		var selectList = new List<int>();
 		for(int i=min;i<max;i++){
-			if(i != 6 && i != 5 && !(activeRefresh && GDM.DailyQuestSaveData.m_curQuestList.Exists(q => q.questType == i))){
+			if(i != (int)DAILY_QUEST_TYPE.Addive_Kill_Monster && i != (int)DAILY_QUEST_TYPE.Single_Kill_Monster && !(activeRefresh && GDM.DailyQuestSaveData.m_curQuestList.Exists(q => q.questType == i))){
 				selectList.Add(i);
 			}
 		}

@@ -20,11 +20,11 @@ public class DailyQuestUIMgr : MonoBehaviour {
     void Awake()
     {
         // This is a fixed display price of 10; the value is not read from config.
-        mDailyQuestRefreshPrice.text = "" + 10;
+        mDailyQuestRefreshPrice.text = "" + DailyQuestData.DAILY_REFRESH_PRICE;
         mDailyItemList = new List<DailyQuestItem>();
         // The save list must hold at most six quests, because UpdateUI indexes this pool by list
         // position.
-        for (int i = 0; i < 6; ++i)
+        for (int i = 0; i < DailyQuestData.DAILY_TOTAL_QUEST_NUM; ++i)
         {
             GameObject tmpDailyItemGo = NGUITools.AddChild(mGrid.gameObject, (GameObject)Resources.Load(DailyItemPrefabPath, typeof(GameObject)));
             DailyQuestItem tmpDailyQuestComp = tmpDailyItemGo.GetComponent<DailyQuestItem>();
@@ -41,7 +41,7 @@ public class DailyQuestUIMgr : MonoBehaviour {
     public void UpdateUI()
     {
         // The label shows the refreshes left out of 3, so after one refresh it reads 2.
-        mDailyQuestRefreshNum.text = "" + (3 - GDM.DailyQuestSaveData.m_uiCurrentRefreshNum);
+        mDailyQuestRefreshNum.text = "" + (DailyQuestData.DAILY_REFRESH_QUEST_NUM - GDM.DailyQuestSaveData.m_uiCurrentRefreshNum);
         List<DailyQuestItemSaveData> questItemData = GDM.DailyQuestSaveData.m_curQuestList;
 
         // This sorts the saved list in place, so the order of the save data itself changes.
@@ -88,7 +88,7 @@ public class DailyQuestUIMgr : MonoBehaviour {
             {
                 UpdateUI();
             }
-            else if( GDM.DailyQuestSaveData.m_uiCurrentRefreshNum >= 3 )
+            else if( GDM.DailyQuestSaveData.m_uiCurrentRefreshNum >= DailyQuestData.DAILY_REFRESH_QUEST_NUM )
             {
                 UIMgr.Get<DialogPage>( UIPage.DialogPage ).OpenOK( "今日刷新次数已用完", "提示", "确定", null, DialogMood.Common );
             }
