@@ -79,15 +79,15 @@ public class DailyQuestData
 		}
 
 		// Quests change only after the charge succeeds.
-		PlayerItemManager.MinusItem (DAILY_REFRESH_PRICE_TYPE_ID, DAILY_REFRESH_PRICE, true, false, FlowReason.RefreshTask, delegate(bool obj) {
-            if (obj)
+		PlayerItemManager.MinusItem (DAILY_REFRESH_PRICE_TYPE_ID, DAILY_REFRESH_PRICE, true, false, FlowReason.RefreshTask, delegate(bool success) {
+            if (success)
             {
                 List<DailyQuestItemSaveData> fixList = new List<DailyQuestItemSaveData>();
-                List<int> typeList = new List<int>();
+                List<int> refreshIdList = new List<int>();
                 for (int i = 0; i < GDM.DailyQuestSaveData.m_curQuestList.Count; i++)
                 {
                     var questSave = GDM.DailyQuestSaveData.m_curQuestList[i];
-                    // Completed, unclaimed quests stay and the rest are rerolled. typeList holds
+                    // Completed, unclaimed quests stay and the rest are rerolled. refreshIdList holds
                     // their quest ids, which set the reroll count and the ids to avoid.
                     if (questSave.currentProgress >= 1.0f && !questSave.hasGotPrize)
                     {
@@ -95,14 +95,14 @@ public class DailyQuestData
                     }
                     else
                     {
-                        typeList.Add(questSave.questId);
+                        refreshIdList.Add(questSave.questId);
                     }
                 }
                 // activeRefresh keeps types below Single_Login, so a reroll never gives
                 // that auto-completed type, nor the type of a quest kept in fixList.
                 GDM.DailyQuestSaveData.m_curQuestList = fixList;
-                List<int> newList = GenerateTypeList(typeList.Count, true);
-                generateDailyQuestItemData(newList, typeList);
+                List<int> newList = GenerateTypeList(refreshIdList.Count, true);
+                generateDailyQuestItemData(newList, refreshIdList);
                 GDM.DailyQuestSaveData.m_uiCurrentRefreshNum++;
                 GDM.SaveDailyQuestData();
                 GDM.SaveGameData();

@@ -62,7 +62,7 @@ public class DailyQuestItem : MonoBehaviour
 
         // Every "&" in the quest name becomes the target count, so "Run & m" with target 500 reads
         // "Run 500 m".
-        mTitle.text = m_kQuestCfg.TaskName.Replace("&", m_kQuestCfg.ConditionValue.ToString());
+        mTitle.text = m_kQuestCfg.TaskName.Replace("&", m_kQuestCfg.ConditionValue);
     }
 
 

@@ -82,9 +82,9 @@ public class DailyQuestUIMgr : MonoBehaviour {
     {
         // On success the list is redrawn. On failure the out-of-refreshes dialog appears only once
         // the count has reached 3; any other failure shows nothing.
-        DailyQuestData.Instance.RefreshQuest(( obj )=>
+        DailyQuestData.Instance.RefreshQuest(( success )=>
         {
-            if( obj )
+            if( success )
             {
                 UpdateUI();
             }
