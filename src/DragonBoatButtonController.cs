@@ -58,11 +58,11 @@ public class DragonBoatButtonController : MonoBehaviour
         {
             // The button hides once both the skin and the elf are owned, and also when the event
             // is not running.
-            if (GDM.GameData.UnLockedSkinId.Contains(330052) && ElfMgr.IsUnLock(33005))
+            if (GDM.GameData.UnLockedSkinId.Contains(DragonBoatPanel.MIUSI_SPECIAL_SKIN_ID) && ElfMgr.IsUnLock(DragonBoatPanel.MIUSI_ELF_ID))
             {
                 NGUITools.SetActive(gameObject, false);
             }
-            else if (GDM.GameData.UnLockedSkinId.Contains(330052))
+            else if (GDM.GameData.UnLockedSkinId.Contains(DragonBoatPanel.MIUSI_SPECIAL_SKIN_ID))
             {
                 mIcon.spriteName = "Miusi_Discount";
                 NGUITools.SetActive(gameObject, true);

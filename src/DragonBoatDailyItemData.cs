@@ -185,8 +185,7 @@ public class DragonBoatData
         for(int i=0;i<m_arrTaskInfo.Count;i++)
         {
             TASK_INFO info = m_arrTaskInfo[i];
-            string t = info.Convert2SaveString();
-            tmp += t + "&";
+            tmp += info.Convert2SaveString() + "&";
         }
         if (m_arrTaskInfo.Count > 0)
             tmp = tmp.Substring(0, tmp.Length - 1);

@@ -84,13 +84,13 @@ public class DragonBoatPanel : BaseUI
 
         UIMgr.Get<MainPage>(UIPage.MainPage).StopIdle();
 
-        System.DateTime t1 = 
+        System.DateTime startTime = 
                     Utils.GetTime(DragonBoatData.m_iStartTimeStamp.ToString());
-        System.DateTime t2 =
+        System.DateTime endTime =
                     Utils.GetTime(DragonBoatData.m_iEndTimeStamp.ToString());
 
-        mActivityTimeLabel.text = "活动时间：" + t1.Month + "月" + t1.Day + "日——"
-                + t2.Month + "月" + t2.Day + "日";
+        mActivityTimeLabel.text = "活动时间：" + startTime.Month + "月" + startTime.Day + "日——"
+                + endTime.Month + "月" + endTime.Day + "日";
     }
 
     public void SelectDaily(int index)
@@ -118,8 +118,7 @@ public class DragonBoatPanel : BaseUI
 
             UpdateButtonState();
 
-            int _prizeId = rewardInfo.rewardId;
-            Dictionary<int, int> _dicPrize = PlayerItemManager.GetItemsListByPrizeId(_prizeId);
+            Dictionary<int, int> _dicPrize = PlayerItemManager.GetItemsListByPrizeId(rewardInfo.rewardId);
             int idx = 0;
             foreach (KeyValuePair<int, int> item in _dicPrize)
             {

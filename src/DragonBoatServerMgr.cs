@@ -64,10 +64,10 @@ public class DragonBoatServerMgr : PreLoadBase
                         List<int> conditionList = new List<int>();
                         if (prizeArray != null)
                         {
-                            var listject = reader.GetArrayFromRawArrayWithType(prizeArray, typeof(Reward_Struct));
-                            if (listject != null && listject.Count > 0)
+                            var rewardList = reader.GetArrayFromRawArrayWithType(prizeArray, typeof(Reward_Struct));
+                            if (rewardList != null && rewardList.Count > 0)
                             {
-                                foreach (Reward_Struct tmpStruct in listject)
+                                foreach (Reward_Struct tmpStruct in rewardList)
                                 {
                                     // Null entries are skipped, which keeps the prize and
                                     // condition lists aligned.
