@@ -23,8 +23,8 @@ public class PokedexMgr
     public static bool ActiveAble()
     {
 
-        int ccc = ConfigElfhandbook.datas.Length;
-        for (int i = 0; i < ccc; i++)
+        int dataCount = ConfigElfhandbook.datas.Length;
+        for (int i = 0; i < dataCount; i++)
         {
             ConfigElfhandbook itemData = ConfigElfhandbook.datas[i];
             int id = itemData.ElfhandbookID;
@@ -107,9 +107,9 @@ public class PokedexMgr
         {
             return;
         }
-        PlayerItemManager.MinusItem(ADD_ALL_PIECE_PRICE_ID, ADD_ALL_PIECE_PRICE, true, false, FlowReason.FillAllPiece, obj =>
+        PlayerItemManager.MinusItem(ADD_ALL_PIECE_PRICE_ID, ADD_ALL_PIECE_PRICE, true, false, FlowReason.FillAllPiece, success =>
         {
-            if (obj)
+            if (success)
             {
                 // The price is charged even if every piece is already present.
                 if (!IsFull(ElfhandbookID))
@@ -123,15 +123,15 @@ public class PokedexMgr
 
             if (callBack != null)
             {
-                callBack(obj);
+                callBack(success);
             }
         }, COMMERCIAL_BUY_SCENE.Poked_FillAll_Not_Enough);
     }
 
     private static void UnLockSub(int ElfhandbookID)
     {
-        int ccc = ConfigElfhandbook.datas.Length;
-        for (int i = 0; i < ccc; i++)
+        int dataCount = ConfigElfhandbook.datas.Length;
+        for (int i = 0; i < dataCount; i++)
         {
             ConfigElfhandbook itemData = ConfigElfhandbook.datas[i];
             if (itemData.CollectRequire == ElfhandbookID)
@@ -296,8 +296,7 @@ public class PokedexMgr
                 ConfigItem pieceResult = ConfigItem.GetByKey(correctPiece.ItemValue);
                 PlayerItemManager.AddItem(pieceResult.ItemId, correctPiece.ItemDistance, FlowReason.PokePieceChange, () =>
                 {
-                    var obj = UIMgr.Get<NewGameResultUI>(UIPage.GameResult);
-                    obj.Open(true);
+                    UIMgr.Get<NewGameResultUI>(UIPage.GameResult).Open(true);
                 });
             }
             else
@@ -337,8 +336,7 @@ public class PokedexMgr
     public static List<string> GetAllPiece(int ElfhandbookID)
     {
         // Throws KeyNotFoundException for a card that is locked or activated.
-        List<string> sids = GDM.PokedexData.Unlocks[ElfhandbookID];
-        return sids;
+        return GDM.PokedexData.Unlocks[ElfhandbookID];
     }
 
 
@@ -398,17 +396,15 @@ public class PokedexMgr
     /// </summary>
     public static float Gold()
     {
-        int i = countValue(3);
         // Reward numbers are percentages. For example, a total of 15 gives 0.15.
-        return  i * 0.01f;
+        return  countValue(3) * 0.01f;
     }
     /// <summary>
     /// 积分
     /// </summary>
     public static float Point()
     {
-        int i = countValue(4);
-        return i * 0.01f;
+        return countValue(4) * 0.01f;
     }
 
 
