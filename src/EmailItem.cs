@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class EmailItem : MonoBehaviour,IUtilityItem
 {
-    const int g_Normal_Background_Heigh = 137;
+    const int g_Normal_Background_Height = 137;
     const int g_Adjust_Background_Height = 200;
     const int g_CheckButton_Y = -59;
 
@@ -73,7 +73,7 @@ public class EmailItem : MonoBehaviour,IUtilityItem
 	{
 		mLine.SetActive (false);
 
-		mBackground.height = g_Normal_Background_Heigh;
+		mBackground.height = g_Normal_Background_Height;
 
 		mNoticeContentLab.gameObject.SetActive (false);
 		mContentLab.gameObject.SetActive (true);
@@ -91,7 +91,7 @@ public class EmailItem : MonoBehaviour,IUtilityItem
 		mDomn.SetActive (true);
 		mLine.SetActive (false);
 
-		mBackground.height = g_Normal_Background_Heigh;
+		mBackground.height = g_Normal_Background_Height;
 
 		mNoticeContentLab.gameObject.SetActive (false);
 		mContentLab.gameObject.SetActive (false);
@@ -107,13 +107,13 @@ public class EmailItem : MonoBehaviour,IUtilityItem
 	/// Seconds left as days, hours and minutes; seconds are dropped. Example: 90061 gives 1 day, 1
 	/// hour, 1 minute.
 	/// </summary>
-	private string getFormatTimeString(int secend)
+	private string getFormatTimeString(int seconds)
 	{
 		const int  DAY = 24* 60 * 60;
 
-        int day = secend / DAY;
-		int hour = (secend - day * DAY) / 3600;
-		int minute = (secend - day * DAY - hour * 3600) / 60;
+        int day = seconds / DAY;
+		int hour = (seconds - day * DAY) / 3600;
+		int minute = (seconds - day * DAY - hour * 3600) / 60;
 
 		return day + "天" + hour + "小时" +minute+"分";
 	}

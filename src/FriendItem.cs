@@ -11,16 +11,16 @@ public class FriendItem : MonoBehaviour, IUtilityItem
 	[SerializeField] UILabel mScoreLabel;
 	[SerializeField] GameObject mDeleteBtn;
 	[SerializeField] GameObject mAddBtn;
-	FriendData mChacheData;
+	FriendData mCacheData;
 
 	public void Setup<D>(D data)
 	{
-		mChacheData = data as FriendData;
+		mCacheData = data as FriendData;
 		FriendDataManager dataMgr = FriendDataManager.Instance;
-		bool isStranger = dataMgr.StrangerDataList.Contains(mChacheData);
-		mNickNameLabel.text = mChacheData.nickname;
-		mScoreLabel.text = mChacheData.topScore.ToString();
-		AtlasManager.s_Instance.SetHeadPic(mChacheData.head, mHeadPic);
+		bool isStranger = dataMgr.StrangerDataList.Contains(mCacheData);
+		mNickNameLabel.text = mCacheData.nickname;
+		mScoreLabel.text = mCacheData.topScore.ToString();
+		AtlasManager.s_Instance.SetHeadPic(mCacheData.head, mHeadPic);
 		mAddBtn.SetActive(isStranger);
 		mDeleteBtn.SetActive(!isStranger && dataMgr.IsEditMode);
 		gameObject.SetActive(true);
@@ -33,14 +33,14 @@ public class FriendItem : MonoBehaviour, IUtilityItem
 
 	public void OnClickDelete()
 	{
-		FriendSysNetwork.Instance.DeleteFriend(mChacheData.uid, delegate() {
+		FriendSysNetwork.Instance.DeleteFriend(mCacheData.uid, delegate() {
 			UIMgr.Get<FriendUI>(UIPage.Friend).UpdateUI();
 		});
 	}
 
 	public void OnClickAdd()
 	{
-		FriendSysNetwork.Instance.Invite(mChacheData.uid, delegate() {
+		FriendSysNetwork.Instance.Invite(mCacheData.uid, delegate() {
 			UIMgr.Get<FriendUI>(UIPage.Friend).UpdateUI();
 		});
 	}

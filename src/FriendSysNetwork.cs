@@ -10,13 +10,13 @@ public class FriendSysNetwork
     public static readonly FriendSysNetwork Instance = new FriendSysNetwork();
 
     #region 参数与变量
-    private const string GET_FREINDS = "friend/getFriends";
+    private const string GET_FRIENDS = "friend/getFriends";
     private const string FRIEND_OPERATION = "friend/makeFriends";
-    private const string FREIDN_RANK = "friend/getFriendsRank";
+    private const string FRIEND_RANK = "friend/getFriendsRank";
     private const string UPLOAD_FRIEND_REWARD = "friend/setFriendAward";
 
     private System.Action mOnFriendDataBack;
-    private Action mInvitedCallBakck;
+    private Action mInvitedCallBack;
     private Action mDeleteCallBack;
     private Action mIgnoreCallBack;
     private Action mAcceptCallBack;
@@ -80,13 +80,13 @@ public class FriendSysNetwork
         ht.Add("plat_id", GlobalConfig.GetPlatformId);
         ht.Add("channel_id", GlobalConfig.ChannelId);
 
-        DatacontrollerMgr.shareInstance().PostMessage(GET_FREINDS,
+        DatacontrollerMgr.shareInstance().PostMessage(GET_FRIENDS,
             new DelegatePesponse(FriendListBack), ht, false, 12);
     }
 
     public void Invite(string strangerId, Action callBack)
     {
-        mInvitedCallBakck = callBack;
+        mInvitedCallBack = callBack;
         Hashtable ht = new Hashtable();
         string uid = UserInfoManager.s_Instance.UserUID;
         ht.Add("uid", uid);
@@ -157,7 +157,7 @@ public class FriendSysNetwork
         Hashtable ht = new Hashtable();
         ht.Add("uid", uid);
 
-        DatacontrollerMgr.shareInstance().PostMessage(FREIDN_RANK,
+        DatacontrollerMgr.shareInstance().PostMessage(FRIEND_RANK,
             new DelegatePesponse(RankDataBack), ht, false, 12);
     }
 
@@ -184,8 +184,8 @@ public class FriendSysNetwork
                 object invitedObj = htReceive["byFriends"];
                 if (invitedObj != null)
                 {
-                    ArrayList byFriendas = jr.GetArrayFromRawArrayWithType((ArrayList)invitedObj, typeof(FriendData));
-                    FriendDataManager.Instance.UpdateFriendList(byFriendas, FriendType.eInvited);
+                    ArrayList byFriends = jr.GetArrayFromRawArrayWithType((ArrayList)invitedObj, typeof(FriendData));
+                    FriendDataManager.Instance.UpdateFriendList(byFriends, FriendType.eInvited);
 
                 }
             }
@@ -205,9 +205,9 @@ public class FriendSysNetwork
             ErrorCodeTip(errorCode);
         }
 
-        if (mInvitedCallBakck != null)
+        if (mInvitedCallBack != null)
         {
-            mInvitedCallBakck.Invoke();
+            mInvitedCallBack.Invoke();
         }
     }
 

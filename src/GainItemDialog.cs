@@ -34,7 +34,7 @@ public class GainItemDialog : BaseUI
 	//关闭界面直接得道物品
 	private bool mIsGetItemOnClose = false;
 	public List<GainItem> mItemList = new List<GainItem>();
-    List<GainItemData> mChacheData = new List<GainItemData>();
+    List<GainItemData> mCacheData = new List<GainItemData>();
 	private System.Action mCloseCallBack;
 	public override void UpdateUI() { }
 
@@ -95,7 +95,7 @@ public class GainItemDialog : BaseUI
 
         mCloseCallBack = onClose;
         mReson = reason;
-		mChacheData = dataList;
+		mCacheData = dataList;
 		mIsGetItemOnClose = IsGetItemOnClose;
 		bContainMysteryCard = ContainMysteryCard(dataList);
 		// Only the displayed list has handbook rewards expanded; the original list is what gets
@@ -207,7 +207,7 @@ public class GainItemDialog : BaseUI
 		// Deferred items are granted here, before the close callback.
 		if(mIsGetItemOnClose)
 		{
-			RealGetItem(mChacheData);
+			RealGetItem(mCacheData);
 		}
 
 		// With a mystery card the callback is passed to the item grant instead, so the item flow

@@ -3,15 +3,15 @@ using UnityEngine;
 public class InvitedItem : MonoBehaviour, IUtilityItem {	
 	[SerializeField] UISprite mHeadPic;
 	[SerializeField] UILabel mNickNameLabel;
-	FriendData mChacheData;
+	FriendData mCacheData;
 	FriendUI mFriendUI;
 	
 	public void Setup<D>(D data)
 	{
-		mChacheData = data as FriendData;
+		mCacheData = data as FriendData;
 		mFriendUI = UIMgr.Get<FriendUI> (UIPage.Friend);
-		mNickNameLabel.text = mChacheData.nickname;
-		AtlasManager.s_Instance.SetHeadPic(mChacheData.head, mHeadPic);
+		mNickNameLabel.text = mCacheData.nickname;
+		AtlasManager.s_Instance.SetHeadPic(mCacheData.head, mHeadPic);
 		gameObject.SetActive (true);
 	}
 
@@ -20,7 +20,7 @@ public class InvitedItem : MonoBehaviour, IUtilityItem {
 	}
 
 	public void OnClickAddEachOther(){
-		FriendSysNetwork.Instance.AcceptInvited (mChacheData.uid, delegate() {
+		FriendSysNetwork.Instance.AcceptInvited (mCacheData.uid, delegate() {
 			FriendSysNetwork.Instance.RequestFriendList(delegate() {
 				mFriendUI.MyUpdate();
 			});
@@ -28,7 +28,7 @@ public class InvitedItem : MonoBehaviour, IUtilityItem {
 	}
 
 	public void OnClickIgnore(){
-		FriendSysNetwork.Instance.IgnoreInvite (mChacheData.uid, delegate() {
+		FriendSysNetwork.Instance.IgnoreInvite (mCacheData.uid, delegate() {
 			FriendSysNetwork.Instance.RequestFriendList(delegate() {
 				mFriendUI.MyUpdate();
 			});
