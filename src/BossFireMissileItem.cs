@@ -203,10 +203,10 @@ public class BossFireMissileItem : BossPoolItem
         startTime = Time.time;
 
         NGUITools.SetActive(mAttackEffect.gameObject, true);                                   
-        ParticleSystem[] attackEffextParticles = mAttackEffect.GetComponentsInChildren<ParticleSystem>();
-        for (int i = 0; i < attackEffextParticles.Length; i++)
+        ParticleSystem[] attackEffectParticles = mAttackEffect.GetComponentsInChildren<ParticleSystem>();
+        for (int i = 0; i < attackEffectParticles.Length; i++)
         {
-            attackEffextParticles[i].Play();
+            attackEffectParticles[i].Play();
         }
 
         while (Time.time - startTime <= 1f)

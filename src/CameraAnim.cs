@@ -42,7 +42,7 @@ public class CameraAnim : MonoBehaviour
 	private Vector3 mReverseLookPos = Vector3.zero;
 
 
-	public void PlayForward(Vector3 currentLooPos = new Vector3(), float dTimeCoefficient = 1)
+	public void PlayForward(Vector3 currentLookPos = new Vector3(), float dTimeCoefficient = 1)
 	{
 		mStackVec.Clear ();
 		// 摄像机当前的位置,会被存储
@@ -53,7 +53,7 @@ public class CameraAnim : MonoBehaviour
 		}
 		// 倒播预置，同时考量到，有一个场景，上一个人点击暂停的操作，这个时候位置是不应该正确的
 		// 根据这个，来进行设置，当换行点击的时候，会有一定的矫正
-		mReverseLookPos = mBasisRoot.InverseTransformPoint(currentLooPos);
+		mReverseLookPos = mBasisRoot.InverseTransformPoint(currentLookPos);
 		StopAllCoroutines ();
 		StartCoroutine (PlayQueue (dTimeCoefficient));
 		StartCoroutine (LerpRoationLookAt (false, dTimeCoefficient));
@@ -124,14 +124,14 @@ public class CameraAnim : MonoBehaviour
 	public IEnumerator	LerpRoationLookAt(bool reverse = false, float dTimeCoefficient = 1)
 	{
 		float runTime = 0f;
-		float totleTime = mLerpLookTime * dTimeCoefficient;
+		float totalTime = mLerpLookTime * dTimeCoefficient;
 		// 看向位置的设定，动态
 		Vector3 endlookPos = !reverse ? mRelativeLookPos : mReverseLookPos;
 		Vector3 currentLookPos = !reverse ? mReverseLookPos : mRelativeLookPos;
 
 		while (true)
 		{
-			float rate = totleTime > 0 ? runTime / totleTime : 1;
+			float rate = totalTime > 0 ? runTime / totalTime : 1;
 			rate = Mathf.Clamp(rate, 0,1);
 
 			// LookPos是相对坐标的插值

@@ -20,7 +20,7 @@ public class GameCamera : MonoBehaviour
 
     private Vector3 mVecShake;
     private CameraAnim mCurrentAnim;
-    private CameraRenderTexture mCameraImgae;
+    private CameraRenderTexture mCameraImage;
 
     public Transform mChacheTrans;
 
@@ -42,9 +42,9 @@ public class GameCamera : MonoBehaviour
     void Awake()
     {
         mChacheTrans = transform;
-        if (mCameraImgae == null)
+        if (mCameraImage == null)
         {
-            mCameraImgae = GetComponent<CameraRenderTexture>();
+            mCameraImage = GetComponent<CameraRenderTexture>();
         }
         tween = GetComponent<TweenTransform>();
         // Kept so Reset can put the target back.
@@ -61,9 +61,9 @@ public class GameCamera : MonoBehaviour
         EventMgr<float, bool>.AddListener(eEventType.cameraEndAnim, EndAnim);
         EventMgr.AddListener(eEventType.playerDeath, PlayerDeathListener);
         EventMgr.AddListener(eEventType.playerRevive, PlayerReviveListener);
-        if (mCameraImgae != null)
+        if (mCameraImage != null)
         {
-            mCameraImgae.DisabledEffect();
+            mCameraImage.DisabledEffect();
         }
     }
 
@@ -163,9 +163,9 @@ public class GameCamera : MonoBehaviour
 
     void PlayerDeathListener()
     {
-        if (mCameraImgae != null)
+        if (mCameraImage != null)
         {
-            mCameraImgae.EnabledEffect();
+            mCameraImage.EnabledEffect();
         }
         if (mIsRotationSelf)
         {
@@ -177,9 +177,9 @@ public class GameCamera : MonoBehaviour
 
     void PlayerReviveListener()
     {
-        if (mCameraImgae != null)
+        if (mCameraImage != null)
         {
-            mCameraImgae.DisabledEffect();
+            mCameraImage.DisabledEffect();
         }
     }
 
@@ -210,10 +210,10 @@ public class GameCamera : MonoBehaviour
 
     public void RotationSelf(float endAngle, bool isEnd)
     {
-        float duraion = 0.5f;
+        float duration = 0.5f;
         mIsRotationSelf = true;
         float startZ = transform.localEulerAngles.z;
-        StartCoroutine(pTween.To(duraion, (v) =>
+        StartCoroutine(pTween.To(duration, (v) =>
         {
             zAngle = Mathf.LerpAngle(startZ, endAngle, v);
             // Without isEnd, the roll stays active and keeps holding endAngle.

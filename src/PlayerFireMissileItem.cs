@@ -98,10 +98,10 @@ public class PlayerFireMissileItem : BossPoolItem
         GameObject.Destroy(kPlayerWeaponTmp.gameObject);
         NGUITools.SetActive(mAttackEffect.gameObject, true);
 
-        ParticleSystem[] attackEffextParticles = mAttackEffect.GetComponentsInChildren<ParticleSystem>();
-        for (int i = 0; i < attackEffextParticles.Length; i++)
+        ParticleSystem[] attackEffectParticles = mAttackEffect.GetComponentsInChildren<ParticleSystem>();
+        for (int i = 0; i < attackEffectParticles.Length; i++)
         {
-            attackEffextParticles[i].Play();
+            attackEffectParticles[i].Play();
         }
 
         // The reach callback runs as the impact starts, before the 0.8s linger.
