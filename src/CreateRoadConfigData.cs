@@ -15,7 +15,7 @@ public class CreateRoadConfigData  {
     }
     eEndlessState mUseTrackState = eEndlessState.KaErteXing;
     int mCurrentDiffID = 1;
-    int mTotleDiffCount;
+    int mTotalDiffCount;
     string mUseTrackName = string.Empty;
     List<string> mRoadNameQueues = new List<string>();
     
@@ -26,7 +26,7 @@ public class CreateRoadConfigData  {
         // and previous name.
         mCurrentDiffID = 0;
         ConfigEndlessTracak config_tracak = ConfigEndlessTracak.GetByKey((int)state);
-        mTotleDiffCount = config_tracak.DiffNum;
+        mTotalDiffCount = config_tracak.DiffNum;
         mUseTrackName = string.Empty;
         mRoadNameQueues.Clear();
     }
@@ -36,7 +36,7 @@ public class CreateRoadConfigData  {
         // Tiers 0 to DiffNum-1 are each used for exactly one segment. After that, tier DiffNum is
         // used forever. For example, with DiffNum 3 the calls give tiers 0, 1, 2, then 3, 3, 3 and
         // so on.
-        if (mCurrentDiffID >= mTotleDiffCount)
+        if (mCurrentDiffID >= mTotalDiffCount)
         {
             //当前是最后一个Diff 均从最后一个Diff中随机取得
             mUseTrackName = FindNextTrackEndDiffName();
@@ -50,7 +50,7 @@ public class CreateRoadConfigData  {
             // The previous segment name is passed in, so a new tier's pick differs from the
             // segment just placed. Right after Init it is empty.
             mUseTrackName = FindNextTrackName(mUseTrackName);
-            if (mCurrentDiffID >= mTotleDiffCount)
+            if (mCurrentDiffID >= mTotalDiffCount)
             {
                 // Emptying the queue here makes the first end-phase call refill from tier
                 // mCurrentDiffID (equal to DiffNum) instead of drawing from this tier's leftovers.

@@ -242,9 +242,9 @@ public class RoadItem : MonoBehaviour
     }
 
     //change the beans color according the value
-    void ChangeCoin(int nBeanMultiVaule)
+    void ChangeCoin(int nBeanMultiValue)
     {
-        if (nBeanMultiVaule == 2)
+        if (nBeanMultiValue == 2)
         {
             ItemId = 11002;
             beanNormal.SetActive(false);
@@ -254,7 +254,7 @@ public class RoadItem : MonoBehaviour
         }
         else
         {
-            if (nBeanMultiVaule == 3 || nBeanMultiVaule == 5)
+            if (nBeanMultiValue == 3 || nBeanMultiValue == 5)
             {
                 ItemId = 11003;
                 beanNormal.SetActive(false);
@@ -274,11 +274,11 @@ public class RoadItem : MonoBehaviour
         {
             return;
         }
-        int nBeanMultiVaule = mBeanMulti.Value;
+        int nBeanMultiValue = mBeanMulti.Value;
         float nDistance = Vector3.Distance(mPlayerViewTransform.position, mCacheTransform.position);
         if (nDistance <= nChangeDistance)
         {
-            ChangeCoin(nBeanMultiVaule);
+            ChangeCoin(nBeanMultiValue);
         }
     }
 
@@ -432,59 +432,59 @@ public class RoadItem : MonoBehaviour
                 AudioManager.Instance.PlayGameEffectsMusic(Sound.Picking, false);
             }
         }
-        PlayerProperty playerProperety = GameControl.Instance.mPlayerProperty;
+        PlayerProperty playerProperty = GameControl.Instance.mPlayerProperty;
         switch (roadItemType)
         {
             case RoadItemType.Bean:
                 int value = GetItemValue(ItemId);
-                playerProperety.AddBean(value);
+                playerProperty.AddBean(value);
                 break;
             case RoadItemType.SuperGold:
-                EffectControl.Instance.CreateEffect(eEffectType.BeanExplosion2, null,4f,mCacheTransform.position, playerProperety.transform.rotation);
-                EffectControl.Instance.CreateEffect(eEffectType.ShiQvDaJinBi, playerProperety.transform);
+                EffectControl.Instance.CreateEffect(eEffectType.BeanExplosion2, null,4f,mCacheTransform.position, playerProperty.transform.rotation);
+                EffectControl.Instance.CreateEffect(eEffectType.ShiQvDaJinBi, playerProperty.transform);
                 break;
             case RoadItemType.Diamond:
                 int diamond = GetItemValue(ItemId);
-                playerProperety.Damond.Value += diamond;
+                playerProperty.Damond.Value += diamond;
                 break;
             case RoadItemType.Spar:
                 int spar = GetItemValue(ItemId);
-                playerProperety.Spar.Value += spar;
+                playerProperty.Spar.Value += spar;
                 // Most power-ups also add a score of 100 × the point ratio level. For example, at
                 // level 3 that adds 300.
-                playerProperety.Point.Value += ITEM_POINT * playerProperety.pointRatioMgr.RatioLv;
+                playerProperty.Point.Value += ITEM_POINT * playerProperty.pointRatioMgr.RatioLv;
                 break;
             case RoadItemType.Box:
                 int mineral = GetItemValue(ItemId);
-                playerProperety.Box.Value += mineral;
-                playerProperety.Point.Value += ITEM_POINT * playerProperety.pointRatioMgr.RatioLv;
+                playerProperty.Box.Value += mineral;
+                playerProperty.Point.Value += ITEM_POINT * playerProperty.pointRatioMgr.RatioLv;
                 break;
             case RoadItemType.BeanMulti:
-                playerProperety.BeanMulti.SetExpireTime(ItemId);
-                playerProperety.Point.Value += ITEM_POINT * playerProperety.pointRatioMgr.RatioLv;
+                playerProperty.BeanMulti.SetExpireTime(ItemId);
+                playerProperty.Point.Value += ITEM_POINT * playerProperty.pointRatioMgr.RatioLv;
                 break;
             case RoadItemType.PointMulti:
                 int multi = GetItemValue(ItemId);
                 IEnumeratorTool.Instance.FlyItem(gameObject, multi);
                 break;
             case RoadItemType.Magnet:
-                playerProperety.Magnet.SetExpireTime(ItemId);
-                playerProperety.Point.Value += ITEM_POINT * playerProperety.pointRatioMgr.RatioLv;
+                playerProperty.Magnet.SetExpireTime(ItemId);
+                playerProperty.Point.Value += ITEM_POINT * playerProperty.pointRatioMgr.RatioLv;
                 break;
             case RoadItemType.MagicShoes:
-                playerProperety.MagicShoes.SetExpireTime(ItemId);
-                playerProperety.Point.Value += ITEM_POINT * playerProperety.pointRatioMgr.RatioLv;
+                playerProperty.MagicShoes.SetExpireTime(ItemId);
+                playerProperty.Point.Value += ITEM_POINT * playerProperty.pointRatioMgr.RatioLv;
                 break;
             case RoadItemType.Shield:
-                playerProperety.Shield.SetExpireTime(ItemId);
-                playerProperety.Point.Value += ITEM_POINT * playerProperety.pointRatioMgr.RatioLv;
+                playerProperty.Shield.SetExpireTime(ItemId);
+                playerProperty.Point.Value += ITEM_POINT * playerProperty.pointRatioMgr.RatioLv;
                 break;
             case RoadItemType.SuperSpeed:
                 // The handler stays subscribed until the effect reports false, and then removes
                 // itself in PlaySuperSpeedSound.
-                playerProperety.SuperSpeed.OnChange += PlaySuperSpeedSound;
-                playerProperety.SuperSpeed.SetExpireTime(ItemId);
-                playerProperety.Point.Value += ITEM_POINT * playerProperety.pointRatioMgr.RatioLv;
+                playerProperty.SuperSpeed.OnChange += PlaySuperSpeedSound;
+                playerProperty.SuperSpeed.SetExpireTime(ItemId);
+                playerProperty.Point.Value += ITEM_POINT * playerProperty.pointRatioMgr.RatioLv;
                 break;
             case RoadItemType.MysteryCard:
                 IEnumeratorTool.Instance.FlyCard(gameObject);
@@ -498,10 +498,10 @@ public class RoadItem : MonoBehaviour
                 CollectLetterSaveData.CollectLetter();
                 break;
             case RoadItemType.RedPacket:
-                playerProperety.RedPocketItemCount.Value++;
+                playerProperty.RedPocketItemCount.Value++;
                 break;
             case RoadItemType.ZongZi:
-                playerProperety.DragonBoatItemCount.Value++;
+                playerProperty.DragonBoatItemCount.Value++;
                 DragonBoatData.CollectSpecialItem();
                 break;
             case RoadItemType.GuideBox:

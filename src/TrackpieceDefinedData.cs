@@ -76,10 +76,10 @@ public class TrackpieceDefinedData : MonoBehaviour
             Vector3 path_pos = path_point[i].position;
             mLocalPaths[i] = prefab.transform.InverseTransformPoint(path_pos);
 
-            Quaternion path_rotition = path_point[i].rotation;
+            Quaternion path_rotation = path_point[i].rotation;
             // Removes the prefab's world rotation so each point's rotation is stored relative to
             // the piece.
-            mLocalRotation[i] = Quaternion.Inverse(prefab.transform.rotation) * path_rotition;
+            mLocalRotation[i] = Quaternion.Inverse(prefab.transform.rotation) * path_rotation;
 
             // The last point's world rotation becomes the exit rotation used when the next piece
             // is snapped on.
